@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Slides the colours button out and back. It only raises Controller.isColors, and that flag alone
+/// shows no item buttons.
+/// </summary>
+public class ButtonResponseColors : MonoBehaviour {
+	
+	bool playedOnce;
+	bool mybackAnimation;
+	public static bool myfrontAnimation;
+	// Use this for initialization
+	void Start () {
+		myfrontAnimation = true;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (!playedOnce) {
+			// Queues the backward play once per close.
+			if (ButtonResponseCross.allAnimationsBack) {
+				mybackAnimation = true;
+				myfrontAnimation = true;
+				playedOnce = true;		
+				}
+		}
+		if (Controller.isBelts || Controller.isBoots || Controller.isCaps || Controller.isChest || Controller.isColors || Controller.isFaces || Controller.isGloves || Controller.isHairs || Controller.isHeadgear || Controller.isPants || Controller.isShirt || Controller.isSkin) {
+			if (myfrontAnimation) {
+				animation["colorsDownAni"].time = 0;
+				animation["colorsDownAni"].speed = 2;
+				animation.Play ();
+				myfrontAnimation = false;
+		}
+		}
+		if (mybackAnimation) {
+			// Plays backward from 0.5 at double speed.
+			animation["colorsDownAni"].time = 0.5f;
+			animation["colorsDownAni"].speed = -2;
+			animation.Play ();
+			myfrontAnimation = true;
+			mybackAnimation = false;
+			playedOnce = false;
+		}
+	}
+
+	void OnClick(){
+		Controller.isColors = true;
+		myfrontAnimation = true;
+		playedOnce = false;
+	}
+}

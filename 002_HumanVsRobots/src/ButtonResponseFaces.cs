@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Same slide-out and slide-back as the other category buttons, using "facesButtonDown".
+/// </summary>
+public class ButtonResponseFaces : MonoBehaviour {
+	
+	bool playedOnce;
+	bool mybackAnimation;
+	public static bool myfrontAnimation;
+	// Use this for initialization
+	void Start () {
+		myfrontAnimation = true;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (!playedOnce) {
+			// Queues the backward play once per close.
+			if (ButtonResponseCross.allAnimationsBack) {
+				mybackAnimation = true;
+				myfrontAnimation = true;
+				playedOnce = true;		
+			}
+		}
+		if (Controller.isBelts || Controller.isBoots || Controller.isCaps || Controller.isChest || Controller.isColors || Controller.isFaces || Controller.isGloves || Controller.isHairs || Controller.isHeadgear || Controller.isPants || Controller.isShirt || Controller.isSkin) {
+			if (myfrontAnimation) {
+				animation["facesButtonDown"].time = 0;
+				animation["facesButtonDown"].speed = 2;
+				animation.Play ();
+				myfrontAnimation = false;
+			}
+		}
+		if (mybackAnimation) {
+			// Plays backward from 0.5 at double speed.
+			animation["facesButtonDown"].time = 0.5f;
+			animation["facesButtonDown"].speed = -2;
+			animation.Play ();
+			myfrontAnimation = true;
+			mybackAnimation = false;
+			playedOnce = false;
+		}
+	}
+	
+	void OnClick(){
+		Controller.isFaces = true;
+		myfrontAnimation = true;
+		playedOnce = false;
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// An automatic self-destructing particle system,
+/// </summary>
+
+[RequireComponent(typeof(ParticleSystem))]
+public class CFX_AutoDestructShuriken : MonoBehaviour
+{
+	// Deactivate instead of destroying the effect ?
+	public bool OnlyDeactivate;
+
+	void OnEnable()
+	{
+		StartCoroutine("CheckIfAlive");
+	}
+
+	IEnumerator CheckIfAlive()
+	{
+		while(true)
+		{
+			yield return new WaitForSeconds(0.5f);
+			if(!particleSystem.IsAlive(true))
+			{
+				if(OnlyDeactivate)
+				{
+		#if UNITY_3_5
+					gameObject.SetActiveRecursively(false);
+		#else
+					gameObject.SetActive(false);
+		#endif
+				}
+				else
+					GameObject.Destroy(gameObject);
+				break;
+			}
+		}
+	}
+}

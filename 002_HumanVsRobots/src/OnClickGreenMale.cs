@@ -1,0 +1,123 @@
+using UnityEngine;
+
+/// <summary>
+/// Tints the selected outfit categories pure green. Some sprites are only tinted in the scenes that
+/// have them.
+/// </summary>
+public class OnClickGreenMale : MonoBehaviour {
+	
+  
+			public UISprite head1;
+			public UISprite head2;
+			public UISprite head3;
+			public UISprite hair1;
+			public UISprite hair2;
+			public UISprite hair3;
+			public UISprite cape1;
+			public UISprite cape2;
+			public UISprite chest1;
+			public UISprite chest2;
+			public UISprite shirt1;
+			public UISprite shirt2;
+			public  UISprite shirt3;
+			public UISprite gloves1;
+			public  UISprite gloves2;
+			public UISprite belts1;
+			public UISprite belts2;
+			public UISprite belts3;
+			public  UISprite pant1;
+			public  UISprite pant2;
+			public UISprite boot1;
+			public UISprite boot2;
+			public  UISprite boot3;
+			/// <summary>
+			/// The inspector values are ignored because Start overwrites them.
+			/// </summary>
+			public byte r ;
+			public byte g ;
+			public byte b = 255;
+			public byte a = 255;
+			
+			public OnClickGreenMale ()
+			{
+
+			}
+			
+			// Use this for initialization
+			void Start ()
+			{
+					// Forces opaque pure green (0, 255, 0, 255) using Color32 bytes.
+					r = 0;
+					g = 255;
+					b = 0;
+					a = 255;
+			}
+			
+			// Update is called once per frame
+			void Update ()
+			{
+					
+			}
+
+			void OnClick ()
+			{
+					if (Controller.isHeadgear) {
+							head1.color = new Color32 (r, g, b, a);
+							head2.color = new Color32 (r, g, b, a);
+							// A third headgear sprite is tinted only in the "felmale" scene; in
+							// other scenes head3 may be left unassigned.
+							if (Application.loadedLevelName == "felmale")
+									head3.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isHairs) {
+							hair1.color = new Color32 (r, g, b, a);
+							hair2.color = new Color32 (r, g, b, a);
+							// The third hair sprite exists only in these three scenes.
+							if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "AlienWoman" || Application.loadedLevelName == "MaleAlien")
+									hair3.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isCaps) {
+							cape1.color = new Color32 (r, g, b, a);							
+							if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "MaleAlien")
+									cape2.color = new Color32 (r, g, b, a);
+					}
+					// Faces take no tint.
+					if (Controller.isFaces) {
+					}
+					if (Controller.isChest) {
+							chest1.color = new Color32 (r, g, b, a);
+							chest2.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isShirt) {
+							shirt1.color = new Color32 (r, g, b, a);
+							shirt2.color = new Color32 (r, g, b, a);
+							if (Application.loadedLevelName == "MaleAlien")
+									shirt3.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isGloves) {
+							gloves1.color = new Color32 (r, g, b, a);
+							if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "AlienWoman")
+									gloves2.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isBelts) {
+							belts1.color = new Color32 (r, g, b, a);
+							belts2.color = new Color32 (r, g, b, a);
+							if (Application.loadedLevelName == "felmale")
+									belts3.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isPants) {
+							pant1.color = new Color32 (r, g, b, a);
+							pant2.color = new Color32 (r, g, b, a);
+					}
+					if (Controller.isBoots) {
+							boot1.color = new Color32 (r, g, b, a);
+							boot2.color = new Color32 (r, g, b, a);
+							if (Application.loadedLevelName == "felmale")
+									boot3.color = new Color32 (r, g, b, a);
+					}
+					
+			}
+	
+  
+	
+}

@@ -1,0 +1,137 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Red palette button. It applies one color to every part whose Controller flag is set, plus
+/// scene-specific extra sprites.
+/// </summary>
+public class OnClickRedMale : MonoBehaviour
+{
+	public UISprite head1;
+	public UISprite head2;
+	public UISprite head3;
+	public UISprite hair1;
+	public UISprite hair2;
+	public UISprite hair3;
+	public UISprite cape1;
+	public UISprite cape2;
+	public UISprite chest1;
+	public UISprite chest2;
+	public UISprite shirt1;
+	public UISprite shirt2;
+	public UISprite shirt3;
+	public UISprite gloves1;
+	public UISprite gloves2;
+	public UISprite belts1;
+	public UISprite belts2;
+	public UISprite belts3;
+	public UISprite pant1;
+	public UISprite pant2;
+	public UISprite boot1;
+	public UISprite boot2;
+	public UISprite boot3;
+	public byte r;
+	public byte g;
+	public byte b = 255;
+	public byte a = 255;
+	/// <summary>
+	/// Start replaces any inspector values, so the field initializers and inspector edits are
+	/// ignored at runtime.
+	/// </summary>
+	void Start ()
+	{
+		r = 255;
+		g = 0;
+		b = 0;
+		a = 255;
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+
+	}
+
+	/// <summary>
+	/// NGUI click handler. The parts are tinted in the order listed. If a sprite is missing, the
+	/// first one throws and the later parts keep their old color.
+	/// </summary>
+	void OnClick ()
+	{
+		if (Controller.isHeadgear) {
+			head1.color = new Color32 (r, g, b, a);
+			head2.color = new Color32 (r, g, b, a);
+			if (Application.loadedLevelName == "felmale") {
+				head3.color = new Color32 (r, g, b, a);
+			}
+
+		}
+
+		if (Controller.isHairs) {
+			hair1.color = new Color32 (r, g, b, a);
+			hair2.color = new Color32 (r, g, b, a);
+			if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "AlienWoman" || Application.loadedLevelName == "MaleAlien") {
+				hair3.color = new Color32 (r, g, b, a);
+			}
+		}
+
+		if (Controller.isCaps) {
+			cape1.color = new Color32 (r, g, b, a);
+			// cape2 is tinted only on "felmale" and "MaleAlien". Scene names must match exactly.
+			if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "MaleAlien") {
+				cape2.color = new Color32 (r, g, b, a);
+			}
+		}
+
+		if (Controller.isFaces) {
+
+		}
+
+		if (Controller.isChest) {
+			chest1.color = new Color32 (r, g, b, a);
+			chest2.color = new Color32 (r, g, b, a);
+		}
+
+		if (Controller.isShirt) {
+			shirt1.color = new Color32 (r, g, b, a);
+			shirt2.color = new Color32 (r, g, b, a);
+			if (Application.loadedLevelName == "MaleAlien") {
+				shirt3.color = new Color32 (r, g, b, a);
+			}
+		}
+
+		if (Controller.isGloves) {
+			gloves1.color = new Color32 (r, g, b, a);
+			// gloves2 uses a different scene list from hair3 and cape2. Keep each list in step
+			// with the sprites present on those scenes.
+			if (Application.loadedLevelName == "felmale" || Application.loadedLevelName == "AlienWoman") {
+				gloves2.color = new Color32 (r, g, b, a);
+			}
+		}
+
+		if (Controller.isBelts) {
+			belts1.color = new Color32 (r, g, b, a);
+			belts2.color = new Color32 (r, g, b, a);
+			if (Application.loadedLevelName == "felmale") {
+				belts3.color = new Color32 (r, g, b, a);
+			}
+		}
+
+		if (Controller.isPants) {
+			pant1.color = new Color32 (r, g, b, a);
+			pant2.color = new Color32 (r, g, b, a);
+		}
+
+		if (Controller.isBoots) {
+			boot1.color = new Color32 (r, g, b, a);
+			boot2.color = new Color32 (r, g, b, a);
+			if (Application.loadedLevelName == "felmale") {
+				boot3.color = new Color32 (r, g, b, a);
+			}
+		}
+
+	}
+
+
+
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class OnclickEnable : MonoBehaviour {
+		
+	void Start () {
+	
+	}
+
+	void Update () {
+
+	}
+	
+	void OnClick(){
+		GetComponent<PowerSaving>().enabled = true;
+	}
+}

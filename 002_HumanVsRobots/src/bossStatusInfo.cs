@@ -1,0 +1,11 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class bossStatusInfo{
+	
+	List<int> bossStatus;
+	
+	public bossStatusInfo()
+	{
+	}
+}

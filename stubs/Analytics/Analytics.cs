@@ -1,0 +1,30 @@
+// Stand-ins for the analytics SDKs (Google Analytics v3, Flurry): they record the screens, sessions and events logged.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class AppViewHitBuilder
+{
+    public string screenName;
+    public AppViewHitBuilder SetScreenName(string name) { screenName = name; return this; }
+}
+
+public class GoogleAnalyticsV3 : MonoBehaviour
+{
+    public static readonly List<string> screens = new List<string>();
+    public void LogScreen(string title) { screens.Add(title); }
+    public void LogScreen(AppViewHitBuilder builder) { screens.Add(builder.screenName); }
+}
+
+public class FlurryAgent
+{
+    static FlurryAgent instance;
+    public static readonly List<string> log = new List<string>();
+
+    public static FlurryAgent Instance { get { return instance ?? (instance = new FlurryAgent()); } }
+    public bool inSession { get; private set; }
+
+    public void onStartSession(string apiKey) { inSession = true; log.Add("start"); }
+    public void onEndSession() { inSession = false; log.Add("end"); }
+    public void onPageView() { log.Add("page view"); }
+    public void logEvent(string eventId) { log.Add(eventId); }
+}

@@ -34,7 +34,7 @@ public class CameraHeadQuater : MonoBehaviour {
 		}
 		// counter1 is offset so that counter + counter1 starts at 1, for example with counter 3:
 		// counter1 = 0 - 3 + 1 = -2, sum 1.
-		counter1 = counter1 - counter + 1 ;
+		counter1 = 0 - counter + 1 ;
 		
 	}
 	

@@ -171,10 +171,9 @@ public class InputManager : MonoBehaviour
 								Singleton<GameManager>.instance.CURRENT_LEVEL_TEXT.text = 
 			"00" + int.Parse (Mathf.Ceil (Singleton<GameManager>.instance._gs.gameLevel / 10f).ToString ());
 						} else {
-								// String concatenation applies here, so this builds "0" + "10" +
-								// "1" = "0101".
+								// After all levels are done the label is "011", as in GameManager.DisplayUI.
 								Singleton<GameManager>.instance.CURRENT_LEVEL_TEXT.text = 
-			"0" + 10 + 1;
+			"0" + (10 + 1);
 						}
 
 
@@ -250,11 +249,11 @@ public class InputManager : MonoBehaviour
 
 				// if there are enough coins to upgrade
 				if (Singleton<GameManager>.instance._gs.totalCoinsCollected >=
-			Singleton<GameManager>.instance._db._updateInfo[Singleton<GameManager>.instance._gs.updateLevel + 1]) {
+			Singleton<GameManager>.instance._db._updateInfo[Singleton<GameManager>.instance._gs.updateLevel - 1]) {
 						// deduct the upgrade cost 
 						Singleton<GameManager>.instance._gs.totalCoinsCollected =
 			Singleton<GameManager>.instance._gs.totalCoinsCollected -
-				Singleton<GameManager>.instance._db._updateInfo[Singleton<GameManager>.instance._gs.updateLevel + 1];
+				Singleton<GameManager>.instance._db._updateInfo[Singleton<GameManager>.instance._gs.updateLevel - 1];
 						
 						// upadating the coins text
 						coins = Singleton<GameManager>.instance._gs.totalCoinsCollected;
@@ -264,13 +263,11 @@ public class InputManager : MonoBehaviour
 						Singleton<GameManager>.instance.NEXT_UPGRADE_TEXT.text =
 			"Next : " + Singleton<GameManager>.instance._db._updateInfo[Singleton<GameManager>.instance._gs.updateLevel].ToString () + " Coins";
 			
-						// Data is written before updateLevel is increased, so the saved update
-						// level is the one before this upgrade.
-						Singleton<GameManager>.instance._gsm.WriteData ();
 			
 						
 						// upgrade the level where all the update values are stored
 						Singleton<GameManager>.instance._gs.updateLevel += 1;                                          //Store value of current level
+						Singleton<GameManager>.instance._gsm.WriteData ();
 				}
 		}
 

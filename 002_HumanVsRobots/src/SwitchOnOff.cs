@@ -1556,7 +1556,7 @@ public class SwitchOnOff : MonoBehaviour {
 				Controller.Boots2 = false;
 				Controller.Boots3 = false;
 				Controller.Boots4 = false;
-				Controller.Shoes5 = false;
+				Controller.Boots5 = false;
 			}
 				
 		}
@@ -2530,7 +2530,7 @@ public class SwitchOnOff : MonoBehaviour {
 	void UnlockEquipment()
 	{
 		if(GPaymnetManagerExample.isInited){			
-			Singletone<AndroidInAppPurchaseManager>.instance.purchase("iap4");
+			Singletone<AndroidInAppPurchaseManager>.instance.purchase("UnlockEq");
 		}else{
 			AndroidMessage.Create("Error", "PaymnetManagerExample not yet inited");
 		}

@@ -10,5 +10,5 @@ public class LoadLevelOnClick : MonoBehaviour
 	public string levelName;
 
 	void Start () { }
-	void OnClick () { }
+	void OnClick () { Application.LoadLevel(levelName); }
 }

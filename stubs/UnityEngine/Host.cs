@@ -59,13 +59,15 @@ namespace UnityEngine
             Application.Reset();
         }
 
-        // Runs one frame of `seconds` (scaled by Time.timeScale for game time): Start, Update, invokes and
-        // coroutines, LateUpdate, OnGUI, end-of-frame coroutines, destroys and the pending level load.
+        // Runs one frame of `seconds` (scaled by Time.timeScale for game time): Start, FixedUpdate (one physics step a
+        // frame), Update, invokes and coroutines, LateUpdate, OnGUI, end-of-frame coroutines, destroys and the pending
+        // level load.
         public static void Step(float seconds)
         {
             inFrame = true;
             Time.Advance(seconds);
             foreach (MonoBehaviour b in Running()) if (!b.started && Alive(b)) { b.started = true; b.Call("Start"); }
+            foreach (MonoBehaviour b in Running()) if (b.started && Alive(b)) b.Call("FixedUpdate");
             foreach (MonoBehaviour b in Running()) if (b.started && Alive(b)) b.Call("Update");
             foreach (Animation a in Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Animation>()).ToList()) a.Sample(Time.deltaTime);
             RunInvokes();

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine's legacy animation, particles and audio: state holders that the scripts set and read.
-// A playing clip's time moves by its speed each frame until it leaves [0, length]; nothing is drawn or heard.
+// A playing clip's time moves by its speed each frame until it leaves [0, length], a particle system that does
+// not loop stops after its duration; nothing is drawn or heard.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -26,7 +27,10 @@ namespace UnityEngine
         internal object Copy() { return MemberwiseClone(); }
     }
 
-    public class Animation : Behaviour
+    // What the host moves on by the frame's game time.
+    internal interface ISimulated { void Simulate(float deltaTime); }
+
+    public class Animation : Behaviour, ISimulated
     {
         class States : Dictionary<string, AnimationState>, ICloneableState
         {
@@ -66,7 +70,7 @@ namespace UnityEngine
         }
         public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0; } }
 
-        internal void Sample(float deltaTime)
+        void ISimulated.Simulate(float deltaTime)
         {
             foreach (AnimationState s in states.Values.Where(s => s.enabled))
             {
@@ -86,8 +90,9 @@ namespace UnityEngine
         public Color color;
     }
 
-    public class ParticleSystem : Component
+    public class ParticleSystem : Component, ISimulated
     {
+        float age;
         public bool isPlaying = true;
         public bool enableEmission = true;
         public bool loop;
@@ -100,10 +105,17 @@ namespace UnityEngine
             return isPlaying || (withChildren && transform.Tree().Skip(1).Any(t => t.GetComponent<ParticleSystem>() is ParticleSystem p && p.isPlaying));
         }
         public void Play() { Play(true); }
-        public void Play(bool withChildren) { foreach (ParticleSystem p in Systems(withChildren)) p.isPlaying = true; }
+        public void Play(bool withChildren) { foreach (ParticleSystem p in Systems(withChildren)) { p.isPlaying = true; p.age = 0; } }
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { foreach (ParticleSystem p in Systems(withChildren)) p.isPlaying = false; }
         public void Clear() { }
+
+        void ISimulated.Simulate(float deltaTime)
+        {
+            if (!isPlaying || loop) return;
+            age += deltaTime;
+            if (age >= duration) isPlaying = false;
+        }
 
         IEnumerable<ParticleSystem> Systems(bool withChildren)
         {

@@ -69,7 +69,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Running()) if (!b.started && Alive(b)) { b.started = true; b.Call("Start"); }
             foreach (MonoBehaviour b in Running()) if (b.started && Alive(b)) b.Call("FixedUpdate");
             foreach (MonoBehaviour b in Running()) if (b.started && Alive(b)) b.Call("Update");
-            foreach (Animation a in Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Animation>()).ToList()) a.Sample(Time.deltaTime);
+            foreach (ISimulated a in Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<ISimulated>()).ToList()) a.Simulate(Time.deltaTime);
             RunInvokes();
             Resume(false);
             foreach (MonoBehaviour b in Running()) if (b.started && Alive(b)) b.Call("LateUpdate");

@@ -38,6 +38,7 @@ public static class Game
         foreach (FieldInfo f in Statics().Where(f => f.IsInitOnly && f.DeclaringType != typeof(Host)))
             if (f.GetValue(null) is IList list && !list.IsFixedSize) list.Clear();
             else f.FieldType.GetMethod("Clear", Type.EmptyTypes)?.Invoke(f.GetValue(null), null);
+        typeof(Singletone<AndroidInAppPurchaseManager>).GetField("one", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         if (dataDir != null && Directory.Exists(dataDir)) Directory.Delete(dataDir, true);
         dataDir = Path.Combine(Path.GetTempPath(), "hvr-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("HVR_PERSISTENT_DATA_PATH", dataDir);

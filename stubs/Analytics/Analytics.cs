@@ -21,10 +21,9 @@ public class FlurryAgent
     public static readonly List<string> log = new List<string>();
 
     public static FlurryAgent Instance { get { return instance ?? (instance = new FlurryAgent()); } }
-    public bool inSession { get; private set; }
 
-    public void onStartSession(string apiKey) { inSession = true; log.Add("start"); }
-    public void onEndSession() { inSession = false; log.Add("end"); }
+    public void onStartSession(string apiKey) { log.Add("start"); }
+    public void onEndSession() { log.Add("end"); }
     public void onPageView() { log.Add("page view"); }
     public void logEvent(string eventId) { log.Add(eventId); }
 }

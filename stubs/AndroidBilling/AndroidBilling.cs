@@ -8,9 +8,6 @@ using UnityEngine;
 
 public class Product
 {
-    public string ProductID;
-    public string Title;
-    public string Price;
 }
 
 public class Singletone<T> where T : class, new()
@@ -28,7 +25,6 @@ public static class GPaymnetManagerExample
 public class AndroidInAppPurchaseManager
 {
     bool payNext;
-    public readonly List<string> purchased = new List<string>();
 
     // For tests only: the next purchase is paid.
     public void PayNextPurchase() { payNext = true; }
@@ -41,7 +37,6 @@ public class AndroidInAppPurchaseManager
             return;
         }
         payNext = false;
-        purchased.Add(productId);
         Deliver("PaymentEvent_Complete", productId, new byte[0]);
     }
 

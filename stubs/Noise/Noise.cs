@@ -6,12 +6,11 @@ public class Perlin
 {
     readonly int[] perm = new int[512];
 
-    public Perlin() : this(0) { }
-    public Perlin(int seed)
+    public Perlin()
     {
         var p = new int[256];
         for (int i = 0; i < 256; i++) p[i] = i;
-        var random = new Random(seed);
+        var random = new Random(0);
         for (int i = 255; i > 0; i--) { int j = random.Next(i + 1); int t = p[i]; p[i] = p[j]; p[j] = t; }
         for (int i = 0; i < 512; i++) perm[i] = p[i & 255];
     }

@@ -98,7 +98,6 @@ namespace Soomla.Store
         internal static IStoreAssets assets;
         internal static bool payNext;
 
-        public static bool Initialized { get { return assets != null; } }
 
         public static void Initialize(IStoreAssets storeAssets)
         {

@@ -6,12 +6,9 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
-
     public class AnimationClip : Object
     {
         public float length = 1f;
-        public WrapMode wrapMode;
     }
 
     public class AnimationState
@@ -21,9 +18,6 @@ namespace UnityEngine
         public float speed = 1f;
         public float length = 1f;
         public bool enabled;
-        public float weight = 1f;
-        public WrapMode wrapMode;
-        public float normalizedTime { get { return time / length; } set { time = value * length; } }
         internal object Copy() { return MemberwiseClone(); }
     }
 
@@ -44,7 +38,6 @@ namespace UnityEngine
 
         States states = new States();
         public AnimationClip clip;
-        public bool playAutomatically = true;
 
         // A clip that the scene would hold: the state is made the first time a script asks for it.
         public AnimationState this[string name]
@@ -58,7 +51,6 @@ namespace UnityEngine
         }
 
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
-        public bool IsPlaying(string name) { return states.TryGetValue(name, out AnimationState s) && s.enabled; }
 
         public bool Play() { return Play(clip != null ? clip.name : states.Keys.FirstOrDefault()); }
         public bool Play(string name)
@@ -75,20 +67,12 @@ namespace UnityEngine
             foreach (AnimationState s in states.Values.Where(s => s.enabled))
             {
                 s.time += s.speed * deltaTime;
-                if (s.wrapMode == WrapMode.Loop) s.time = Mathf.Repeat(s.time, s.length);
-                else if (s.time < 0 || s.time > s.length) s.enabled = false;
+                if (s.time < 0 || s.time > s.length) s.enabled = false;
             }
         }
     }
 
-    public struct Particle
-    {
-        public Vector3 position;
-        public Vector3 velocity;
-        public float energy;
-        public float size;
-        public Color color;
-    }
+    public struct Particle { }
 
     public class ParticleSystem : Component, ISimulated
     {
@@ -134,13 +118,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public float volume = 1f;
-        public bool mute;
-        public bool playOnAwake = true;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
     }
 }

@@ -6,8 +6,6 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { IPhonePlayer, Android, WindowsEditor }
-
     public static class Application
     {
         // The scene list of the build settings: LoadLevel(int) reads names from it, LoadLevel(string) adds new ones.
@@ -19,9 +17,7 @@ namespace UnityEngine
         public static int loadedLevel { get; private set; }
         public static bool isLoadingLevel { get { return Host.LevelPending; } }
         public static bool isEditor { get { return false; } }
-        public static bool isPlaying { get { return true; } }
         public static bool quit { get; private set; }
-        public static RuntimePlatform platform { get { return RuntimePlatform.IPhonePlayer; } }
 
         // The folder of saved data: the HVR_PERSISTENT_DATA_PATH setting, else a folder under the temp folder.
         public static string persistentDataPath
@@ -84,34 +80,24 @@ namespace UnityEngine
         static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
         public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
+        public static int GetInt(string key) { return values.TryGetValue(key, out object v) && v is int i ? i : 0; }
+        public static string GetString(string key) { return values.TryGetValue(key, out object v) && v is string s ? s : ""; }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
     }
 
     public static class Time
     {
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
         public static float timeSinceLevelLoad { get; internal set; }
         public static int frameCount { get; private set; }
         public static float timeScale = 1f;
-        public static float fixedDeltaTime = 0.02f;
 
         internal static void Advance(float seconds)
         {
-            unscaledDeltaTime = seconds;
             realtimeSinceStartup += seconds;
             deltaTime = seconds * timeScale;
             time += deltaTime;
@@ -121,7 +107,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = timeSinceLevelLoad = 0;
+            time = deltaTime = realtimeSinceStartup = timeSinceLevelLoad = 0;
             frameCount = 0;
             timeScale = 1f;
         }
@@ -150,12 +136,8 @@ namespace UnityEngine
         public static readonly List<string> lines = new List<string>();
 
         public static void Log(object message) { Write("", message); }
-        public static void Log(object message, Object context) { Write("", message); }
         public static void LogWarning(object message) { Write("Warning: ", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
         public static void LogError(object message) { Write("Error: ", message); }
-        public static void LogError(object message, Object context) { Write("Error: ", message); }
-        public static void LogException(Exception e) { Write("Exception: ", e); }
 
         static void Write(string kind, object message)
         {

@@ -6,37 +6,8 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-
-    public class Font : Object { }
-
-    public class GUIStyleState
-    {
-        public Color textColor = Color.black;
-        public Texture2D background;
-    }
-
-    public class GUIStyle
-    {
-        public GUIStyleState normal = new GUIStyleState();
-        public GUIStyleState hover = new GUIStyleState();
-        public GUIStyleState active = new GUIStyleState();
-        public int fontSize;
-        public FontStyle fontStyle;
-        public TextAnchor alignment;
-        public Font font;
-        public bool wordWrap;
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { normal = other.normal; fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; font = other.font; }
-    }
-
-    public class GUIContent
-    {
-        public string text;
-        public Texture image;
-        public GUIContent(string text) { this.text = text; }
-    }
+    // Passed to the controls by the scripts; the look is not drawn.
+    public class GUIStyle { }
 
     public static class GUI
     {
@@ -56,7 +27,6 @@ namespace UnityEngine
         public static IReadOnlyList<Control> controls { get { return frame; } }
         public static Matrix4x4 matrix = Matrix4x4.identity;
         public static int depth;
-        public static Color color = Color.white;
         public static bool enabled = true;
 
         internal static void BeginFrame()
@@ -90,7 +60,6 @@ namespace UnityEngine
         public static void Box(Rect r, string text, GUIStyle style) { Add("Box", r, text, null); }
         public static void Box(Rect r, Texture image) { Add("Box", r, null, image); }
         public static void Box(Rect r, Texture image, GUIStyle style) { Add("Box", r, null, image); }
-        public static void DrawTexture(Rect r, Texture image) { Add("Texture", r, null, image); }
 
         public static bool Button(Rect r, string text) { return Button(r, text, null); }
         public static bool Button(Rect r, string text, GUIStyle style)

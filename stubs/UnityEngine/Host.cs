@@ -81,11 +81,6 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
-        public static void Run(float seconds, float frame = 0.1f)
-        {
-            for (float t = 0; t < seconds - 1e-4f; t += frame) Step(frame);
-        }
-
         static bool Alive(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject != null && b.gameObject.activeInHierarchy; }
 
         internal static void Enable(MonoBehaviour b)

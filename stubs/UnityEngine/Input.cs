@@ -9,11 +9,8 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
-        public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int tapCount;
     }
 
     public static class Input
@@ -40,10 +37,8 @@ namespace UnityEngine
             mouseHeld[button] = pressed;
         }
 
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetKey(string key) { return GetKey(Parse(key)); }
         public static bool GetKeyDown(string key) { return GetKeyDown(Parse(key)); }
         public static bool GetKeyUp(string key) { return GetKeyUp(Parse(key)); }
         static KeyCode Parse(string key) { return System.Enum.TryParse(key, true, out KeyCode k) ? k : KeyCode.None; }

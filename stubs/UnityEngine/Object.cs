@@ -9,7 +9,6 @@ namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
     public enum Space { World, Self }
-    public enum HideFlags { None }
 
     public class Object
     {
@@ -17,7 +16,6 @@ namespace UnityEngine
         string ownName;
 
         public virtual string name { get { return ownName; } set { ownName = value; } }
-        public HideFlags hideFlags;
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
         public static bool operator ==(Object a, Object b)
@@ -56,7 +54,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { Host.Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { Host.Destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
@@ -80,8 +77,6 @@ namespace UnityEngine
         public Camera camera { get { return GetComponent<Camera>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
 
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
@@ -90,7 +85,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class { return owner.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-        public bool CompareTag(string t) { return owner.tag == t; }
     }
 
     public class Behaviour : Component
@@ -107,7 +101,6 @@ namespace UnityEngine
                     mb.Call(value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled { get { return isEnabled && owner != null && owner.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -115,7 +108,6 @@ namespace UnityEngine
         internal bool awoken, started;
         internal readonly List<Host.Routine> routines = new List<Host.Routine>();
 
-        public bool useGUILayout = true;
 
         internal MethodInfo Find(string method, int args)
         {
@@ -146,14 +138,9 @@ namespace UnityEngine
             object[] args = m.GetParameters().Length == 0 ? new object[0] : new[] { value };
             return StartCoroutine((IEnumerator)m.Invoke(this, args));
         }
-        public void StopCoroutine(string methodName) { routines.RemoveAll(r => r.method == methodName); }
-        public void StopAllCoroutines() { routines.Clear(); }
 
         public void Invoke(string methodName, float time) { Host.Invoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Host.Invoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { Host.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { Host.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return Host.IsInvoking(this, methodName); }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

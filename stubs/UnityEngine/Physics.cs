@@ -34,7 +34,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
 
@@ -56,11 +55,7 @@ namespace UnityEngine
     {
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Vector3 velocity;
-        public bool isKinematic;
-        public bool useGravity = true;
         public void MoveRotation(Quaternion rot) { rotation = rot; }
-        public void MovePosition(Vector3 pos) { position = pos; }
     }
 
     public static class Physics

@@ -32,10 +32,6 @@ namespace UnityEngine
             return true;
         }
 
-        public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
-        public void SetPixel(int x, int y, Color c) { pixels[y * width + x] = c; }
-        public Color32[] GetPixels32() { return (Color32[])pixels.Clone(); }
-        public void Apply() { }
 
         // Copies the rectangle of the active render texture (or of the blank screen) to (destX, destY).
         public void ReadPixels(Rect source, int destX, int destY)
@@ -106,7 +102,6 @@ namespace UnityEngine
     public class Shader : Object
     {
         public static int globalMaximumLOD = int.MaxValue;
-        public int maximumLOD = int.MaxValue;
         public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
@@ -130,8 +125,6 @@ namespace UnityEngine
 
         public void SetTextureOffset(string property, Vector2 offset) { offsets[property] = offset; }
         public void SetTextureScale(string property, Vector2 scale) { scales[property] = scale; }
-        public Vector2 GetTextureOffset(string property) { return offsets.TryGetValue(property, out Vector2 v) ? v : Vector2.zero; }
-        public Vector2 GetTextureScale(string property) { return scales.TryGetValue(property, out Vector2 v) ? v : Vector2.one; }
         object ICloneableState.CloneState() { return new Material(this) { name = name }; }
     }
 
@@ -139,9 +132,7 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public Material material = new Material();
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         public string sortingLayerName = "Default";
-        public int sortingOrder;
     }
 
     public class MeshRenderer : Renderer { }
@@ -155,7 +146,6 @@ namespace UnityEngine
         public bool orthographic;
         public float orthographicSize = 5f;
         public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000f;
 
         public static Camera main
         {
@@ -194,39 +184,24 @@ namespace UnityEngine
             return transform.position + transform.rotation * local;
         }
 
-        public Vector3 WorldToScreenPoint(Vector3 w)
-        {
-            Vector3 local = Quaternion.Inverse(transform.rotation) * (w - transform.position);
-            float halfH = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * local.z;
-            return new Vector3((local.x / (halfH * aspect) + 1) / 2 * Screen.width, (local.y / halfH + 1) / 2 * Screen.height, local.z);
-        }
     }
 
     public class Light : Behaviour
     {
         public LightShadows shadows;
         public Color color = Color.white;
-        public float intensity = 1f;
     }
 
     public class LineRenderer : Renderer
     {
         public readonly List<Vector3> positions = new List<Vector3> { Vector3.zero, Vector3.zero };
-        public void SetVertexCount(int count)
-        {
-            while (positions.Count < count) positions.Add(Vector3.zero);
-            while (positions.Count > count) positions.RemoveAt(positions.Count - 1);
-        }
         public void SetPosition(int index, Vector3 position) { positions[index] = position; }
-        public void SetWidth(float start, float end) { }
-        public void SetColors(Color start, Color end) { }
     }
 
     public class GUITexture : Behaviour
     {
         public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
         public Texture texture;
-        public Rect pixelInset;
     }
 
     // Loads the placeholder art in the program's Resources/ folder: "name.png" is a texture or a sprite, and a
@@ -260,6 +235,5 @@ namespace UnityEngine
             return type.IsInstanceOfType(texture) ? texture : null;
         }
 
-        public static void UnloadUnusedAssets() { }
     }
 }

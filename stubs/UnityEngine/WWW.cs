@@ -38,7 +38,6 @@ namespace UnityEngine
 
         // Spaces become '+', everything but letters, digits and -_.!*'() is %-escaped.
         public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
-        public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
     }
 
     public class WWWForm

@@ -18,12 +18,10 @@ namespace UnityEngine
         internal class Routine
         {
             public MonoBehaviour owner;
-            public string method;
             public IEnumerator body;
             public object waitingFor;
             public float resumeAt;
             public bool done;
-            public Coroutine handle;
         }
 
         class InvokeCall
@@ -104,22 +102,13 @@ namespace UnityEngine
         {
             invokes.Add(new InvokeCall { owner = owner, method = method, at = Time.time + time, repeat = repeat });
         }
-        internal static void CancelInvoke(MonoBehaviour owner, string method)
-        {
-            invokes.RemoveAll(c => c.owner == owner && (method == null || c.method == method));
-        }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return invokes.Any(c => c.owner == owner && c.method == method);
-        }
 
         internal static Coroutine Start(MonoBehaviour owner, IEnumerator body)
         {
-            var r = new Routine { owner = owner, body = body, method = body.GetType().Name.Split('>')[0].TrimStart('<') };
-            r.handle = new Coroutine(r);
+            var r = new Routine { owner = owner, body = body };
             owner.routines.Add(r);
             Advance(r);
-            return r.handle;
+            return new Coroutine(r);
         }
 
         // Moves a coroutine to its next yield and records what it waits for.

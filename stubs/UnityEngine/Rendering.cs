@@ -24,12 +24,11 @@ namespace UnityEngine
         public Texture2D(int width, int height) { Resize(width, height); }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 
-        public bool Resize(int w, int h)
+        void Resize(int w, int h)
         {
             width = w;
             height = h;
             pixels = new Color32[w * h];
-            return true;
         }
 
 
@@ -114,8 +113,6 @@ namespace UnityEngine
 
     public class Material : Object, ICloneableState
     {
-        readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>(), scales = new Dictionary<string, Vector2>();
-
         public Texture mainTexture;
         public Color color = Color.white;
         public Shader shader;
@@ -123,8 +120,9 @@ namespace UnityEngine
         public Material() { }
         public Material(Material source) { mainTexture = source.mainTexture; color = source.color; shader = source.shader; }
 
-        public void SetTextureOffset(string property, Vector2 offset) { offsets[property] = offset; }
-        public void SetTextureScale(string property, Vector2 scale) { scales[property] = scale; }
+        // Where the texture is drawn from: nothing is drawn, so nothing keeps it.
+        public void SetTextureOffset(string property, Vector2 offset) { }
+        public void SetTextureScale(string property, Vector2 scale) { }
         object ICloneableState.CloneState() { return new Material(this) { name = name }; }
     }
 

@@ -41,13 +41,23 @@ namespace UnityEngine
         }
         public static void LoadLevel(int index) { Load(index < levels.Count ? levels[index] : "", index); }
 
+        // As in the engine, a load asked during a frame takes effect at the end of that frame; until then the old
+        // scene's name and index stay and isLoadingLevel is true.
         static void Load(string name, int index)
         {
-            loadedLevelName = name;
-            loadedLevel = index;
-            Time.timeSinceLevelLoad = 0;
+            nextLevelName = name;
+            nextLevel = index;
             Debug.Log("LoadLevel " + (name == "" ? index.ToString() : name));
             Host.LoadLevel();
+        }
+        static string nextLevelName;
+        static int nextLevel;
+
+        internal static void LevelLoaded()
+        {
+            loadedLevelName = nextLevelName;
+            loadedLevel = nextLevel;
+            Time.timeSinceLevelLoad = 0;
         }
 
         public static void OpenURL(string url)

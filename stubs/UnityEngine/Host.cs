@@ -13,7 +13,7 @@ namespace UnityEngine
         static readonly List<InvokeCall> invokes = new List<InvokeCall>();
         static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
         static bool inFrame;
-        static string pendingLevel;
+        static bool levelPending;
 
         internal class Routine
         {
@@ -45,7 +45,7 @@ namespace UnityEngine
             objects.Clear();
             invokes.Clear();
             pendingDestroys.Clear();
-            pendingLevel = null;
+            levelPending = false;
             inFrame = false;
             PlayerPrefs.DeleteAll();
             Debug.lines.Clear();
@@ -151,9 +151,10 @@ namespace UnityEngine
         {
             foreach (var d in pendingDestroys.ToList())
                 if (d.Value <= Time.time + 1e-5f) { pendingDestroys.Remove(d); DestroyNow(d.Key); }
-            if (pendingLevel != null)
+            if (levelPending)
             {
-                pendingLevel = null;
+                levelPending = false;
+                Application.LevelLoaded();
                 foreach (GameObject g in Live().Where(g => g.transform.parent == null && !g.keptOnLoad)) DestroyNow(g);
             }
         }
@@ -182,11 +183,11 @@ namespace UnityEngine
 
         internal static void LoadLevel()
         {
-            pendingLevel = Application.loadedLevelName;
+            levelPending = true;
             if (!inFrame) EndOfFrame();
         }
 
-        internal static bool LevelPending { get { return pendingLevel != null; } }
+        internal static bool LevelPending { get { return levelPending; } }
 
         // Sends OnApplicationQuit to every running script, as the engine does when the player quits.
         public static void Quit()

@@ -39,10 +39,14 @@ public class LevelSelectTests : GameTest
         Game.Frames(1);
         Assert.True(menu.leafs[0].activeSelf && !menu.buttons[36].activeSelf && menu.babyGreens[9].activeSelf);
 
+        // The build's scene list: three menu scenes, then each world's levels. NGUI's camera clicks during a frame.
+        Application.levels.AddRange(new[] { "Splash", "Main-Menu", "LevelSelect" });
+        Application.levels.AddRange(Enumerable.Range(1, 50).Select(i => "Level" + ((i - 1) / 10 + 1) + "." + ((i - 1) % 10 + 1)));
         foreach (var (from, to) in new[] { ("Level1.1", 4), ("Level2.3", 17), ("Level5.9", 56), ("Level5.10", -1) })
         {
             Application.LoadLevel(from);
-            Game.Click(Game.Add<NextLevelButton>("Next"));
+            Game.Add<UICameraClick>("Camera").target = Game.Make("Next").AddComponent<NextLevelButton>().gameObject;
+            Game.Frames(1);
             Assert.Equal(to, Application.loadedLevelName == from ? -1 : Application.loadedLevel);
         }
 
@@ -73,4 +77,11 @@ public class LevelSelectTests : GameTest
             Assert.Equal(screen == null ? new string[0] : new[] { screen }, GoogleAnalyticsV3.screens);
         }
     }
+}
+
+// The host's NGUI camera: sends the click from its Update, as UICamera does.
+public class UICameraClick : MonoBehaviour
+{
+    public GameObject target;
+    void Update() { target.SendMessage("OnClick"); }
 }

@@ -40,6 +40,7 @@ public class FBFunctionality : MonoBehaviour
     private void Callback(FBResult fbr)
     {
         Debug.Log("done");
+        PlayerPrefs.SetInt("FBCount", PlayerPrefs.GetInt("FBCount") + 1);
         // Every photo post result, success or failure, ends with a logout, so each share needs a
         // fresh login.
         FB.Logout();

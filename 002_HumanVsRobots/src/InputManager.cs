@@ -224,6 +224,7 @@ public class InputManager : MonoBehaviour
 						// to 99.
 						Singleton<GameManager>.instance._gs.gameLevel = Random.Range (1, 100);
 
+						Singleton<GameManager>.instance.loadCurrentLevel ();
 				}
 
 				Singleton<GameManager>.instance._gsm.WriteData ();

@@ -104,13 +104,21 @@ public class FightTests : GameTest
         Assert.Equal(100, Save("gameLevel"));
         Assert.Equal(99, Save("totalCoins"));
 
+        Sprite boss = gm.Enemy.GetComponent<Image>().sprite;
         Send("TapAreaClick", 6);
         Assert.True(Save().GetProperty("AllLevelCompleted").GetBoolean());
         Assert.Equal(199, Save("totalCoins"));
         Assert.Equal("011", gm.CURRENT_LEVEL_TEXT.text);
+        // The level picked and saved is the one on screen: its enemy, its place in the world and its full HP.
+        int picked = Save("gameLevel");
+        Assert.NotEqual(boss, gm.Enemy.GetComponent<Image>().sprite);
+        Assert.Equal((picked % 10 == 0 ? 10 : picked % 10) + "/10", gm.TOTAL_LEVELS_TEXT.text);
+        Assert.Equal(gm._db.levelInfo[picked.ToString()].minionHP, gm.currentLevelSelected.minionHP);
         Game.Frames(10);
         Assert.Equal(1f, gm.Enemy.transform.localScale.x);
         Assert.False(gm.collectiveCoins.activeSelf);
+        Send("TapAreaClick");
+        Assert.Equal("199", gm.coinsCollected_TEXT.text);
     }
 
     [Fact]

@@ -27,12 +27,19 @@ public class SharingTests : GameTest
         Texture2D photo = Posted(0, "I just created an awesome Super Hero using the SuperHeroesMaker");
         Assert.Equal((4, 3), (photo.width, photo.height));
         Assert.False(FB.IsLoggedIn || LoadingHead.loading_on1);
+        // Each post that Facebook answers counts toward the share achievements; a missing picture posts nothing.
+        Game.Click(share);
+        Game.Frames(2);
+        share.picnum = 9;
+        Game.Click(share);
+        Game.Frames(2);
+        Assert.Equal((2, 2), (FB.posts.Count, PlayerPrefs.GetInt("FBCount")));
 
         var tester = Game.Add<fbTestingScript>("fbTesting");
         tester.testImage = new Texture2D(5, 2);
         Game.Frames(1);
         Game.Press(Game.Shown("Button", "share"));
-        Assert.Equal(5, Posted(1, "testing").width);
+        Assert.Equal(5, Posted(2, "testing").width);
         Assert.False(FB.IsLoggedIn);
 
         // Nothing in the game hands LannerelGUI.LoginCallback on; here the SDK's login answer is sent to it.
@@ -40,7 +47,7 @@ public class SharingTests : GameTest
         menu.testImage = new Texture2D(2, 6);
         menu.gameObject.SendMessage("LoginCallback", new FBResult("{}"));
         Game.Frames(1);
-        Assert.Equal(6, Posted(2, "I just created an awesome Super Hero using the SuperHeroesMaker").height);
+        Assert.Equal(6, Posted(3, "I just created an awesome Super Hero using the SuperHeroesMaker").height);
 
         ShareOnFacebook.facebook("http://a.example/x?a=1&b=2");
         ShareOnFacebook.Twitter("my hero");

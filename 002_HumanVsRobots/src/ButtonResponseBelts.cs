@@ -20,6 +20,10 @@ public class ButtonResponseBelts : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Re-arms the latch once the close signal ends, so each close queues one slide-back.
+		if (!ButtonResponseCross.allAnimationsBack) {
+			playedOnce = false;
+		}
 		if (!playedOnce) {
 			// Latched with playedOnce so the slide-back is queued once per close, not every frame
 			// while the close flag is still up.
@@ -46,8 +50,6 @@ public class ButtonResponseBelts : MonoBehaviour {
 			animation.Play ();
 			myfrontAnimation = true;
 			mybackAnimation = false;
-			// Re-arms the close check for the next time the close button is pressed.
-			playedOnce = false;
 		}
 	}
 

@@ -19,6 +19,10 @@ public class ButtonResponseCaps : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Re-arms the latch once the close signal ends, so each close queues one slide-back.
+		if (!ButtonResponseCross.allAnimationsBack) {
+			playedOnce = false;
+		}
 		if (!playedOnce) {
 			// Queues the backward play once per close.
 			if (ButtonResponseCross.allAnimationsBack) {
@@ -42,7 +46,6 @@ public class ButtonResponseCaps : MonoBehaviour {
 			animation.Play ();
 			myfrontAnimation = true;
 			mybackAnimation = false;
-			playedOnce = false;
 		}
 	}
 	

@@ -16,6 +16,10 @@ public class ButtonResponseChest : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Re-arms the latch once the close signal ends, so each close queues one slide-back.
+		if (!ButtonResponseCross.allAnimationsBack) {
+			playedOnce = false;
+		}
 		if (!playedOnce) {
 			// Queues the backward play once per close.
 			if (ButtonResponseCross.allAnimationsBack) {
@@ -39,7 +43,6 @@ public class ButtonResponseChest : MonoBehaviour {
 			animation.Play ();
 			myfrontAnimation = true;
 			mybackAnimation = false;
-			playedOnce = false;
 		}
 	}
 

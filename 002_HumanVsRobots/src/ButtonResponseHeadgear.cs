@@ -15,6 +15,10 @@ public class ButtonResponseHeadgear : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// Re-arms the latch once the close signal ends, so each close queues one slide-back.
+		if (!ButtonResponseCross.allAnimationsBack) {
+			playedOnce = false;
+		}
 		if (!playedOnce) {
 			// Queues the backward play once per close.
 			if (ButtonResponseCross.allAnimationsBack) {
@@ -38,7 +42,6 @@ public class ButtonResponseHeadgear : MonoBehaviour {
 			animation.Play ();
 			myfrontAnimation = true;
 			mybackAnimation = false;
-			playedOnce = false;
 		}
 	}
 

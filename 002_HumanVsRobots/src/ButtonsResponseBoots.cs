@@ -26,7 +26,10 @@ public class ButtonsResponseBoots : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// playedOnce stops the backward slide from being requested again every frame while
-		// allAnimationsBack stays true. The backward slide clears it again.
+		// allAnimationsBack stays true. It is cleared again once the close signal ends.
+		if (ButtonResponseCross.allAnimationsBack == false){
+			playedOnce = false;
+		}
 		if (playedOnce == false && ButtonResponseCross.allAnimationsBack == true){
 			mybackAnimation = true;
 			myfrontAnimation = true;
@@ -53,7 +56,6 @@ public class ButtonsResponseBoots : MonoBehaviour {
 			animation.Play();
 			myfrontAnimation = true;
 			mybackAnimation = false;
-			playedOnce = false;
 		}
 
 	}

@@ -21,9 +21,8 @@ public class FightManager : MonoBehaviour {
     public void applyDamageOnEnemy()
     {
         Singleton<GameManager>.instance.currentLevelSelected.minionHP = Singleton<GameManager>.instance.currentLevelSelected.minionHP - HeroDamage();
-        // Health bar drops by damage / level HP. Example: HP 100, damage 4 gives 1 / (100 / 4) =
-        // 0.04. The integer division truncates, and a damage above HP divides by zero.
-        Singleton<GameManager>.instance.healthBar.fillAmount -= 1f / (Singleton<GameManager>.instance.HP_CURRENT_LEVEL / HeroDamage());
+        // Health bar drops by damage / level HP. Example: HP 100, damage 4 gives 0.04.
+        Singleton<GameManager>.instance.healthBar.fillAmount -= (float)HeroDamage() / Singleton<GameManager>.instance.HP_CURRENT_LEVEL;
         
     }
     
@@ -37,7 +36,7 @@ public class FightManager : MonoBehaviour {
     public void UltimateKillAttackDamageOnEnemy()
     {
         Singleton<GameManager>.instance.currentLevelSelected.minionHP = Singleton<GameManager>.instance.currentLevelSelected.minionHP - UltimateKill();
-        Singleton<GameManager>.instance.healthBar.fillAmount -= 1f / (Singleton<GameManager>.instance.HP_CURRENT_LEVEL / UltimateKill());
+        Singleton<GameManager>.instance.healthBar.fillAmount -= (float)UltimateKill() / Singleton<GameManager>.instance.HP_CURRENT_LEVEL;
         // Runs the normal tap handling after the extra ultimate damage, so one ultimate also
         // applies a regular tap.
         GetComponent<InputManager>().TapAreaClick();

@@ -20,7 +20,7 @@ public class FireBalls : MonoBehaviour {
 
 	void Start ()
 	{
-		
+		target = transform.position;
 	}
 	
 	// Update is called once per frame
@@ -28,14 +28,11 @@ public class FireBalls : MonoBehaviour {
 		
 		TouchTarget();
 		if (isTouched == true) {
-			// The target is taken only on the frame of a new touch and reset to the current
-			// position otherwise, so each tap moves the fireball at most 1 unit.
+			// The target is taken only on the frame of a new touch and kept until the next one,
+			// so the fireball moves 1 unit a frame until it reaches the touched point.
 			target = targetLocation;
 			isTouched = false;
-		   } else 
-		   {
-			target = transform.position;
-			}
+		   }
 		     transform.position = Vector3.MoveTowards(transform.position, target, 1);
 		}
 	

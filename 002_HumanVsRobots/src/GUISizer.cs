@@ -8,11 +8,10 @@ using System.Collections.Generic;
 public class GUISizer {
  
         /// <summary>
-        /// Reference size is read once when the class first loads, from the display resolution
-        /// rather than the window.
+        /// Reference size: the 640x960 design that seteRES fixes the screen to.
         /// </summary>
-        private static float WIDTH  = Screen.currentResolution.width;
-        private static float HEIGHT = Screen.currentResolution.height;
+        private static float WIDTH  = 640;
+        private static float HEIGHT = 960;
  
         static List<Matrix4x4> stack = new List<Matrix4x4>();
  
@@ -31,8 +30,8 @@ public class GUISizer {
                 float scale = 1.0f;
                 Vector3 offset = Vector3.zero;
  
-                // Example: reference 1920x1080 on a 1024x768 screen: aspect 1.33 < 1.78, scale =
-                // 1024/1920 = 0.533, offset.y = (768 - 576) / 2 = 96.
+                // Example: on a 640x1136 screen: aspect 0.56 < 0.67, scale = 640/640 = 1,
+                // offset.y = (1136 - 960) / 2 = 88.
                 if( aspect < WIDTH/HEIGHT) {
                         scale = (float)Screen.width / WIDTH;
                         offset.y += ( Screen.height - HEIGHT * scale ) * 0.5f;

@@ -6,19 +6,19 @@ public class GameState : MonoBehaviour {
 		Debug.LogWarning("The tiled sprite ("+this.gameObject.name+") is too small.\nConsider using a bigger one.");
 		Debug.Log(this.gameObject.name);
 		
-		// Runs on every Start, so these defaults overwrite any saved headquarters values whenever
+		// Seeds only the keys not saved yet, so saved headquarters values are kept whenever
 		// this object loads.
-		PlayerPrefs.SetInt("TotalHeadQuater",1);
-		PlayerPrefs.SetString("PowerForHeadQuater1","ElectricBolts");
-		PlayerPrefs.SetString("PowerForHeadQuater2","ElectricBolts");
-		PlayerPrefs.SetString("PowerForHeadQuater3","ElectricBolts");
-		PlayerPrefs.SetString("PowerForHeadQuater4","ElectricBolts");
+		if(!PlayerPrefs.HasKey("TotalHeadQuater")){PlayerPrefs.SetInt("TotalHeadQuater",1);}
+		if(!PlayerPrefs.HasKey("PowerForHeadQuater1")){PlayerPrefs.SetString("PowerForHeadQuater1","ElectricBolts");}
+		if(!PlayerPrefs.HasKey("PowerForHeadQuater2")){PlayerPrefs.SetString("PowerForHeadQuater2","ElectricBolts");}
+		if(!PlayerPrefs.HasKey("PowerForHeadQuater3")){PlayerPrefs.SetString("PowerForHeadQuater3","ElectricBolts");}
+		if(!PlayerPrefs.HasKey("PowerForHeadQuater4")){PlayerPrefs.SetString("PowerForHeadQuater4","ElectricBolts");}
 		
 		// Keys are matched by exact spelling, so readers must use these names unchanged.
-		PlayerPrefs.SetInt("HeadQuarter1Exsists",0);
-		PlayerPrefs.SetInt("HeadQuarter2Exsists",0);
-		PlayerPrefs.SetInt("HeadQuarter3Exsists",0);
-		PlayerPrefs.SetInt("HeadQuarter4Exsists",0);
+		if(!PlayerPrefs.HasKey("HeadQuarter1Exsists")){PlayerPrefs.SetInt("HeadQuarter1Exsists",0);}
+		if(!PlayerPrefs.HasKey("HeadQuarter2Exsists")){PlayerPrefs.SetInt("HeadQuarter2Exsists",0);}
+		if(!PlayerPrefs.HasKey("HeadQuarter3Exsists")){PlayerPrefs.SetInt("HeadQuarter3Exsists",0);}
+		if(!PlayerPrefs.HasKey("HeadQuarter4Exsists")){PlayerPrefs.SetInt("HeadQuarter4Exsists",0);}
 	}
 	// Update is called once per frame
 	void Update () {

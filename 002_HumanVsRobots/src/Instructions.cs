@@ -87,9 +87,8 @@ public class Instructions : MonoBehaviour {
       }
     
      
-        // This runs even after gameEnd is set. It reloads the scene whenever the seconds field
-        // reaches 0, which includes each whole minute, for example at 1:00.
-        if (displaySeconds < 1)
+        // This runs even after gameEnd is set. It reloads the scene once no time remains, at 0:00.
+        if (roundedRestSeconds < 1)
             Application.LoadLevel("Mini Game");
 }
 

@@ -60,11 +60,10 @@ public class OnClickBlueMale : MonoBehaviour {
 		public  float r ;
 		public float  g;
 		/// <summary>
-		/// Both defaults are on the 0 to 1 scale, but Start divides them by 255 as well, which
-		/// makes them about 0.004.
+		/// Both defaults are on the same 0 to 255 scale: opaque blue.
 		/// </summary>
-		public float  b = 1f;
-		public float a = 1f;
+		public float  b = 255f;
+		public float a = 255f;
 		
 		public OnClickBlueMale ()
 		{

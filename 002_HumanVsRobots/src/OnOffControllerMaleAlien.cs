@@ -11,7 +11,7 @@ public class OnOffControllerMaleAlien : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if(Controller.isFemale == true){
+		if(Controller.isMaleAlien == true){
 			transform.Find("Sprite (Female body)").gameObject.active = true;
 			if(Controller.isBelts == true|| Controller.isBoots == true || Controller.isCaps == true
 							   || Controller.isChest == true || Controller.isColors == true

@@ -13,7 +13,10 @@ public class SpriteBelt : MonoBehaviour {
 	void Update () 
 	{
 		// ButtonResponseCross.allAnimationsBack queues one reverse play; playedOnce stops it from
-		// queueing again every frame while the flag stays set.
+		// queueing again every frame while the flag stays set, and is cleared once the flag drops.
+		if(ButtonResponseCross.allAnimationsBack==false){
+		playedOnce=false;
+	}
 		if(playedOnce==false && ButtonResponseCross.allAnimationsBack){
 		mybackAnimation=true;
 		myfrontAnimation=true;
@@ -37,7 +40,6 @@ public class SpriteBelt : MonoBehaviour {
 		// true.
 		myfrontAnimation=true;
 		mybackAnimation=false;
-		playedOnce=false;
 		}
 		
 		

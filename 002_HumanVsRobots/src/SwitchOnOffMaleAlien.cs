@@ -74,14 +74,15 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 		//here we are again making our buttons enable disable when we click and disable enable when we click again by default
 		if (gameObject.name == "Scroll-Belt1") 
 				{
-						// Belt1 and Belt2 only clear each other, so Belt3 stays on when either of
-						// them is chosen, while Belt3 clears both of them.
+						// Each belt clears the other two when it is chosen.
 						if (!Controller.Belt1) 
 						{
 							Belt1.SetActiveRecursively(true);
 							Belt2.SetActiveRecursively(false);
+							Belt3.SetActiveRecursively(false);
 							Controller.Belt1=true;
 							Controller.Belt2=false;
+							Controller.Belt3=false;
 						}
 							else if (Controller.Belt1)
 						{
@@ -97,8 +98,10 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						{
 							Belt1.SetActiveRecursively(false);
 							Belt2.SetActiveRecursively(true);
+							Belt3.SetActiveRecursively(false);
 							Controller.Belt1=false;
 							Controller.Belt2=true;
+							Controller.Belt3=false;
 						}
 								else if (Controller.Belt2) 
 						{
@@ -207,14 +210,17 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 							Controller.Faces2=false;
 						}
 				} 
-		// HeadGear1 touches only itself, so HeadGear2 or HeadGear3 can stay on alongside it;
-		// HeadGear2 and HeadGear3 clear the lower-numbered variants.
+		// Each headgear clears the other two when it is chosen.
 		if (gameObject.name == "Scroll-HeadGear1") 
 				{
 						if (!Controller.HeadGear1) 
 						{
 								HeadGear1.SetActiveRecursively(true);
+								HeadGear2.SetActiveRecursively(false);
+								HeadGear3.SetActiveRecursively(false);
 								Controller.HeadGear1=true;
+								Controller.HeadGear2=false;
+								Controller.HeadGear3=false;
 						}
 							else if (Controller.HeadGear1)
 						{
@@ -228,8 +234,10 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						{
 							HeadGear1.SetActiveRecursively(false);
 							HeadGear2.SetActiveRecursively(true);
+							HeadGear3.SetActiveRecursively(false);
 							Controller.HeadGear1=false;
 							Controller.HeadGear2=true;
+							Controller.HeadGear3=false;
 						}
 							else if (Controller.HeadGear2) 
 						{
@@ -303,8 +311,10 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						{
 							Pants1.SetActiveRecursively(true);
 							Pants2.SetActiveRecursively(false);
+							Pants3.SetActiveRecursively(false);
 							Controller.Pants1=true;
 							Controller.Pants2=false;
+							Controller.Pants3=false;
 						}
 							else if (Controller.Pants1)
 						{
@@ -321,8 +331,10 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						{
 							Pants1.SetActiveRecursively(false);
 							Pants2.SetActiveRecursively(true);
+							Pants3.SetActiveRecursively(false);
 							Controller.Pants1=false;
 							Controller.Pants2=true;
+							Controller.Pants3=false;
 						}
 							else if (Controller.Pants2) 
 						{
@@ -334,25 +346,23 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 				} 
 		else if (gameObject.name == "Scroll-Pants3") 
 				{
-						// For Pants3 both branches do the same thing, clearing Pants1 and Pants2.
-						// Pants3 and Controller.Pants3 are never written, so every tap takes the
-						// first branch.
 						if (!Controller.Pants3) 
 						{
 							Pants1.SetActiveRecursively(false);
 							Pants2.SetActiveRecursively(false);
-
+							Pants3.SetActiveRecursively(true);
 							Controller.Pants1=false;
 							Controller.Pants2=false;
-
+							Controller.Pants3=true;
 						}
 							else if (Controller.Pants3) 
 						{
 							Pants1.SetActiveRecursively(false);
 							Pants2.SetActiveRecursively(false);
-
+							Pants3.SetActiveRecursively(false);
 							Controller.Pants1=false;
 							Controller.Pants2=false;
+							Controller.Pants3=false;
 						}
 				}
 				// Shirt1 and Shirt2 behave the same way: the chosen one is on, or both are off.
@@ -391,16 +401,17 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 							Controller.Shirt2=false;
 						}
 				} 
-		// The Shoes branches mirror the belts: Shoes3 clears 1 and 2, but choosing 1 or 2 leaves
-		// Shoes3 as it is.
+		// The Shoes branches mirror the belts: each pair of shoes clears the other two.
 		if (gameObject.name == "Scroll-Shoes1") 
 				{
 						if (!Controller.Shoes1) 
 						{
 							Shoes1.SetActiveRecursively(true);
 							Shoes2.SetActiveRecursively(false);
+							Shoes3.SetActiveRecursively(false);
 							Controller.Shoes1=true;
 							Controller.Shoes2=false;
+							Controller.Shoes3=false;
 						}
 							else if (Controller.Shoes1)
 						{
@@ -416,8 +427,10 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						{
 							Shoes1.SetActiveRecursively(false);
 							Shoes2.SetActiveRecursively(true);
+							Shoes3.SetActiveRecursively(false);
 							Controller.Shoes1=false;
 							Controller.Shoes2=true;
+							Controller.Shoes3=false;
 						}
 							else if (Controller.Shoes2) 
 						{
@@ -449,14 +462,15 @@ public class SwitchOnOffMaleAlien : MonoBehaviour
 						}
 				}  
 			
-		// Gloves1 changes only itself, so Gloves2 can stay on; Gloves2 clears Gloves1 when it is
-		// switched on and when it is switched off.
+		// Each pair of gloves clears the other when it is switched on.
 		if (gameObject.name == "Scroll-Gloves1") 
 			{
 					if (!Controller.Gloves1) 
 					{
 							Gloves1.SetActiveRecursively(true);
+							Gloves2.SetActiveRecursively(false);
 							Controller.Gloves1=true;
+							Controller.Gloves2=false;
 					}
 							else if (Controller.Gloves1)
 					{

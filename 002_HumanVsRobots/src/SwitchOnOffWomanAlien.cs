@@ -71,7 +71,9 @@ this.gameObject.name == "SaScroll-Cape1"){
 			if(
 !Controller.Cape1){
 				this.Cape1.SetActiveRecursively(true);
+				this.Cape2.SetActiveRecursively(false);
 				Controller.Cape1 = true;
+				Controller.Cape2 = false;
 			}
 			else if(
 Controller.Cape1){
@@ -84,7 +86,9 @@ this.gameObject.name == "Scroll-Cape2"){
 			if(
 !Controller.Cape2){
 				this.Cape1.SetActiveRecursively(false);
+				this.Cape2.SetActiveRecursively(true);
 				Controller.Cape1 = false;
+				Controller.Cape2 = true;
 			}
 			else if(
 Controller.Cape2){
@@ -197,8 +201,10 @@ this.gameObject.name == "SaScroll-Pants1"){
 !Controller.Pants1){
 				this.Pants1.SetActiveRecursively(true);
 				this.Pants2.SetActiveRecursively(false);
+				this.Pants3.SetActiveRecursively(false);
 				Controller.Pants1 = true;
 				Controller.Pants2 = false;
+				Controller.Pants3 = false;
 			}
 			else if(
 Controller.Pants1){
@@ -215,8 +221,10 @@ this.gameObject.name == "SaScroll-Pants2"){
 !Controller.Pants2){
 				this.Pants1.SetActiveRecursively(false);
 				this.Pants2.SetActiveRecursively(true);
+				this.Pants3.SetActiveRecursively(false);
 				Controller.Pants1 = false;
 				Controller.Pants2 = true;
+				Controller.Pants3 = false;
 			}
 			else if(
 Controller.Pants2){
@@ -233,15 +241,19 @@ this.gameObject.name == "SaScroll-Pants3"){
 !Controller.Pants3){
 				this.Pants1.SetActiveRecursively(false);
 				this.Pants2.SetActiveRecursively(false);
+				this.Pants3.SetActiveRecursively(true);
 				Controller.Pants1 = false;
 				Controller.Pants2 = false;
+				Controller.Pants3 = true;
 			}
 			else if(
 Controller.Pants3){
 				this.Pants1.SetActiveRecursively(false);
 				this.Pants2.SetActiveRecursively(false);
+				this.Pants3.SetActiveRecursively(false);
 				Controller.Pants1 = false;
 				Controller.Pants2 = false;
+				Controller.Pants3 = false;
 			}	
 		}
 		if(

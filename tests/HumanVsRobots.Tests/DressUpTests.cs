@@ -140,6 +140,11 @@ public class DressUpTests : GameTest
             Assert.True(g.GetComponent<Animation>()[b.clip].speed == -2, b.clip);
         Assert.True(ribbon.ButtonOff.activeSelf && ribbon.ButtonOff.transform.GetChild(0).gameObject.activeSelf);
         Assert.False(male.Girl_Belt5.activeSelf || male.Color13.activeSelf || female.Girl_Belt1.activeSelf || maleAlien.Girl_Belt2.activeSelf || femaleAlien.Girl_Belt1.activeSelf);
+        // Each slide-back plays once to its start while the close flag is still up.
+        Game.Frames(2);
+        Assert.True(ButtonResponseCross.allAnimationsBack);
+        foreach (var (b, g) in buttons.Zip(objects).Where(p => p.First.clip != null))
+            Assert.True(!g.GetComponent<Animation>()[b.clip].enabled && g.GetComponent<Animation>()[b.clip].time < 0, b.clip);
         Game.Frames(4);
         Assert.False(ButtonResponseCross.allAnimationsBack);
 
@@ -147,6 +152,10 @@ public class DressUpTests : GameTest
         Game.Frames(6);
         Assert.True(male.Skin1.activeSelf && male.Skin5.activeSelf);
         Assert.False(male.Skin4.activeSelf || male.Color1.activeSelf || female.Skin1.activeSelf);
+        Game.Click(cross);   // the next close slides them back again
+        Game.Frames(1);
+        foreach (var (b, g) in buttons.Zip(objects).Where(p => p.First.clip != null))
+            Assert.True(g.GetComponent<Animation>()[b.clip].enabled && g.GetComponent<Animation>()[b.clip].speed == -2, b.clip);
     }
 
     [Fact]
@@ -157,8 +166,9 @@ public class DressUpTests : GameTest
         var male = Items<SwitchOnOffMaleScene>("Scroll-Belt2", "Scroll-Belt3", "Scroll-Belt4", "Scroll-Shoes5", "Scroll-Skin3");
         male[4].r = 255; male[4].g = 204; male[4].b = 153; male[4].a = 255;
         var female = Items<SwitchOnOff>("Scroll-Boots2", "Scroll-Belt5");
-        var maleAlien = Items<SwitchOnOffMaleAlien>("Scroll-Shirt1", "Scroll-Shirt2");
-        var womanAlien = Items<SwitchOnOffWomanAlien>("SaScroll-Hair2", "SaScroll-Hair3");
+        var maleAlien = Items<SwitchOnOffMaleAlien>("Scroll-Shirt1", "Scroll-Shirt2", "Scroll-Belt3", "Scroll-Belt1", "Scroll-HeadGear3",
+            "Scroll-HeadGear1", "Scroll-Gloves2", "Scroll-Gloves1", "Scroll-Pants3", "Scroll-Pants1");
+        var womanAlien = Items<SwitchOnOffWomanAlien>("SaScroll-Hair2", "SaScroll-Hair3", "Scroll-Cape2", "SaScroll-Pants3");
         Game.Frames(1);
         SwitchOnOffMaleScene m = male[0];
 
@@ -196,18 +206,28 @@ public class DressUpTests : GameTest
         Game.Click(maleAlien[1]);
         Assert.True(maleAlien[0].Shirt2.activeSelf && Controller.Shirt2);
         Assert.False(maleAlien[0].Shirt1.activeSelf || Controller.Shirt1);
+        SwitchOnOffMaleAlien a = maleAlien[0];
+        for (int i = 2; i < 10; i += 2) { Game.Click(maleAlien[i]); Game.Click(maleAlien[i + 1]); }   // a third or second garment, then the first
+        Assert.True(a.Belt1.activeSelf && a.HeadGear1.activeSelf && a.Gloves1.activeSelf && a.Pants1.activeSelf);
+        Assert.False(a.Belt3.activeSelf || Controller.Belt3 || a.HeadGear3.activeSelf || Controller.HeadGear3 || a.Gloves2.activeSelf || Controller.Gloves2 || a.Pants3.activeSelf || Controller.Pants3);
+        Game.Click(maleAlien[8]);
+        Assert.True(a.Pants3.activeSelf && Controller.Pants3);
+        Assert.False(a.Pants1.activeSelf || Controller.Pants1);
         Game.Click(womanAlien[0]);
         Game.Click(womanAlien[1]);
         Assert.True(womanAlien[0].Hairs3.activeSelf && Controller.Hairs3);
         Assert.False(womanAlien[0].Hairs2.activeSelf || Controller.Hairs2);
+        Game.Click(maleAlien[8]);   // off again
+        Game.Click(womanAlien[2]);
+        Game.Click(womanAlien[3]);
+        Assert.True(womanAlien[0].Cape2.activeSelf && Controller.Cape2 && womanAlien[0].Pants3.activeSelf && Controller.Pants3);
     }
 
     [Fact]
     public void PaletteTintsTheSpritesOfEverySelectedCategory()
     {
         Application.LoadLevel("MaleAlien");
-        var blue = Scene<OnClickBlueMale>("Blue", true);
-        blue.r = 0; blue.g = 0; blue.b = 255; blue.a = 255;
+        var blue = Scene<OnClickBlueMale>("Blue", true);   // its own default colour
         MonoBehaviour[] palette = { Scene<OnClickGreenMale>("Green"), Scene<OnClickOrangeMale>("Orange"),
             Scene<OnClickPinkMale>("Pink"), Scene<OnClickRedMale>("Red"), Scene<OnClickYellowMale>("Yellow") };
         Color[] colours = { new Color(0, 1, 0, 1), new Color(1, 128 / 255f, 0, 1), new Color(1, 0, 1, 1), new Color(1, 0, 0, 1), new Color(1, 1, 0, 1) };
@@ -241,7 +261,8 @@ public class DressUpTests : GameTest
             "Sprite (pant trnsprnt)", "Sprite (shirt color)", "Sprite (shirt transprnt)", "Sprite (shirt trnsprnt)" };
         Func<Type, GameObject> body = t => { var g = Game.Make(t.Name); foreach (string p in parts) Item(p, false).transform.SetParent(g.transform, false); g.AddComponent(t); return g; };
         GameObject male = body(typeof(OnOffController));
-        GameObject[] females = { body(typeof(OnOffControllerFemale)), body(typeof(OnOffControllerMaleAlien)), body(typeof(SwitchOnOffMale)), body(typeof(ControllerFemaleAlien)) };
+        GameObject[] females = { body(typeof(OnOffControllerFemale)), body(typeof(SwitchOnOffMale)), body(typeof(ControllerFemaleAlien)) };
+        GameObject maleAlien = body(typeof(OnOffControllerMaleAlien));
         GameObject button = Item("OnOff", true);
         button.tag = "button";
         var collider = button.AddComponent<BoxCollider>();
@@ -270,8 +291,12 @@ public class DressUpTests : GameTest
         Game.Frames(1);
         foreach (GameObject f in females)
             Assert.True(shown(f, "Sprite (paint color)") && shown(f, "Sprite (pant trnsprnt)") && !shown(f, "Sprite (headgear color)"), f.name);
-        Assert.True(shown(females[1], "Sprite (Female body)") && shown(females[2], "Sprite (body)") && shown(females[3], "Sprite (Female body)"));
-        Assert.False(shown(male, "Sprite (pant color)"));
+        Assert.True(shown(females[1], "Sprite (body)") && shown(females[2], "Sprite (Female body)"));
+        Assert.False(shown(male, "Sprite (pant color)") || shown(maleAlien, "Sprite (paint color)") || shown(maleAlien, "Sprite (Female body)"));
+        Controller.isFemale = false;
+        Controller.isMaleAlien = true;
+        Game.Frames(1);
+        Assert.True(shown(maleAlien, "Sprite (paint color)") && shown(maleAlien, "Sprite (pant trnsprnt)"));
         Controller.isPants = false;
         Game.Frames(1);
         Assert.False(collider.enabled);

@@ -94,7 +94,7 @@ public class FightTests : GameTest
         Assert.True(gm.Enemy.transform.localScale.x < 1f);
         Assert.NotNull(GameObject.Find("spikyExplosion(Clone)"));
         Assert.Equal("395", gm.HP_CURRENT_LEVEL_TEXT.text);
-        Assert.Equal(0.75f, gm.healthBar.fillAmount);
+        Assert.Equal(1f - 100f / 495f, gm.healthBar.fillAmount, 4);
 
         Send("TapAreaClick", 5);
         Assert.Equal("99", gm.coinsCollected_TEXT.text);
@@ -176,6 +176,7 @@ public class FightTests : GameTest
         Scene(State(31, kills: 1)); // 155 HP, 2 a hit
         Send("UltimateKillClicked");
         Assert.Equal("133", gm.HP_CURRENT_LEVEL_TEXT.text);
+        Assert.Equal(133f / 155f, gm.healthBar.fillAmount, 4);
         Assert.Equal("Remaining : 0", gm.KILLSHOTS_REMAINING_TEXT.text);
         Assert.Equal(0, Save("UltimateKillsRemaining"));
         Assert.NotNull(GameObject.Find("ultimateKillExplosion(Clone)"));

@@ -215,10 +215,11 @@ public class HeadquartersTests : GameTest
     public void DefaultsAreSeededAndResetDeletesEveryKey()
     {
         PlayerPrefs.SetInt("Room1", 1);
+        PlayerPrefs.SetString("PowerForHeadQuater4", "Laser");   // saved earlier, kept
         Game.Add<GameState>("GameState");
         var clear = Game.Add<clearPlayerPrefs>("Clear");
         Game.Frames(1);
-        Assert.Equal(new object[] { 1, "ElectricBolts", "ElectricBolts", 0, 0 }, new object[] { PlayerPrefs.GetInt("TotalHeadQuater"), PlayerPrefs.GetString("PowerForHeadQuater1"), PlayerPrefs.GetString("PowerForHeadQuater4"), PlayerPrefs.GetInt("HeadQuarter1Exsists"), PlayerPrefs.GetInt("HeadQuarter4Exsists") });
+        Assert.Equal(new object[] { 1, "ElectricBolts", "Laser", 0, 0 }, new object[] { PlayerPrefs.GetInt("TotalHeadQuater"), PlayerPrefs.GetString("PowerForHeadQuater1"), PlayerPrefs.GetString("PowerForHeadQuater4"), PlayerPrefs.GetInt("HeadQuarter1Exsists"), PlayerPrefs.GetInt("HeadQuarter4Exsists") });
         Assert.True(new[] { "Room2", "Room14", "HeadQuater", "RemAds", "UnlockAlien", "UnlockEq", "UnlockUltimateKill", "Plus1SH", "Plus3SH" }.All(k => PlayerPrefs.HasKey(k) && PlayerPrefs.GetInt(k) == 0));
         Assert.True(Shown("1") && GPaymnetManagerExample.isInited);
 

@@ -68,7 +68,7 @@ public class MiniGameTests : GameTest
         Game.Frames(1);
         Assert.Equal(cam.transform.position, beam.positions[1]);
 
-        // The next touch, on the background to the right, draws the fireball one unit toward it.
+        // The next touch, on the background to the right, draws the fireball toward it one unit a frame, up to it.
         Touch(640, 480);
         Assert.Equal(1f, Vector3.Distance(new Vector3(0, 0, 4.5f), fired.transform.position), 4);
         Assert.True(fired.transform.position.x > 0 && fired.transform.position.z > 4.5f);
@@ -77,6 +77,7 @@ public class MiniGameTests : GameTest
         Game.Frames(8);
         Assert.Null(GameObject.Find("Enemy(Clone)"));
         Game.Frames(9);
+        Assert.Equal(9.5f, fired.transform.position.z, 4);
         GameObject second = GameObject.Find("Enemy(Clone)");
         Assert.NotNull(second);
         second.SendMessage("OnPress", true);
@@ -166,11 +167,16 @@ public class MiniGameTests : GameTest
         var copy = Game.Add<AudioSource>("Music");
         copy.gameObject.AddComponent<PlaySound>();
         Assert.False(copy.gameObject);
-        Game.Add<Instructions>("Instructions").CountDownSeconds = 75;
+        var round = Game.Add<Instructions>("Instructions");
         Game.Frames(1);
-        Assert.NotNull(Game.Shown("Label", "Time   1:15"));
+        Assert.NotNull(Game.Shown("Label", "Time   2:00"));
         Assert.NotNull(Game.Shown("Label", "Score     0"));
         Assert.True(music.clip == mini && music.isPlaying && music.loop);
+        Game.Frames(1, 60.4f);
+        Assert.NotNull(Game.Shown("Label", "Time   1:00"));
+        Assert.True(round);
+        Game.Frames(1, 60f);   // the round is over: the scene starts again
+        Assert.False(round);
 
         Game.Click(Game.Add<LoadingInstruction>("Button-Play"));
         Assert.Equal("TapSuperHero", Application.loadedLevelName);

@@ -174,9 +174,9 @@ public class GameManager : Singleton<GameManager>
 
         if (!GameManager.instance._gs.AllLevelCompleted)
         {
-            // The world number is ceil(level / 10), so level 23 shows "003". Worlds of two digits
-            // show three digits.
-            CURRENT_LEVEL_TEXT.text = "00" + int.Parse(Mathf.Ceil(GameManager.instance._gs.gameLevel / 10f).ToString());
+            // The world number is ceil(level / 10) in three digits, so level 23 shows "003" and
+            // level 95 shows "010".
+            CURRENT_LEVEL_TEXT.text = int.Parse(Mathf.Ceil(GameManager.instance._gs.gameLevel / 10f).ToString()).ToString("000");
         }
         else
         {
@@ -405,8 +405,8 @@ public class GameManager : Singleton<GameManager>
 
         for (int i = 0; i < selectNumber; i++)
         {
-            // Next(1, Count) excludes Count, so the last entry of possibleNumbers is never picked.
-            int u = ran.Next(1, possibleNumbers.Count) - 1;
+            // Any remaining entry may be picked.
+            int u = ran.Next(0, possibleNumbers.Count);
             uniqueEnemyList.Add(possibleNumbers[u]);
             possibleNumbers.RemoveAt(u);
         }

@@ -192,7 +192,8 @@ public class GameStateManager : MonoBehaviour {
 	public IEnumerator LoadFromGameStateFile(GameManager.GameStateLoaded gameStateLoaded) 
 	{
 
-		string dbFilePath = Helpers.formatLocalPersistentUrlToRead("GameState.txt");
+		// Read from where WriteData saves: the local path in the editor.
+		string dbFilePath = Application.isEditor ? Helpers.formatLocalUrlToRead("GameState.txt") : Helpers.formatLocalPersistentUrlToRead("GameState.txt");
 		Debug.Log(dbFilePath);
 
 		WWW www = new WWW(dbFilePath);
@@ -558,11 +559,11 @@ public class MonoHelpers:MonoBehaviour
 		for(int i = 0 ; i < arrayCount ; i++)
 		{
 			anItem = arrayOne[i];
-			T arrayItem = combinedList.Find(delegate(T str){
+			bool arrayItem = combinedList.Exists(delegate(T str){
 				return str.Equals(anItem);
 			});
 
-			if(arrayItem == null || arrayItem.Equals(string.Empty))
+			if(!arrayItem)
 			{
 				combinedList.Add(anItem);
 			}
@@ -573,11 +574,11 @@ public class MonoHelpers:MonoBehaviour
 		for(int i = 0 ; i < arrayCount ; i++)
 		{
 			anItem = arrayTwo[i];
-			T arrayItem = combinedList.Find(delegate(T str){
+			bool arrayItem = combinedList.Exists(delegate(T str){
 				return str.Equals(anItem);
 			});
 			
-			if(arrayItem == null || arrayItem.Equals(string.Empty))
+			if(!arrayItem)
 			{
 				combinedList.Add(anItem);
 			}

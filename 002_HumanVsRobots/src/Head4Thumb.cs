@@ -103,13 +103,13 @@ public class Head4Thumb : MonoBehaviour
 		}
 
 		// If the room was deleted while the file loaded, this hides the thumbnail and clears the
-		// flag. ImageGet stays as set above, so a successful load shows the portrait again on the
-		// next Update.
+		// flag, and the deleted portrait stays hidden.
 		if(HeadQuaterDelete4.room4Deleted)
 		{	
 			this.renderer.material.mainTexture = trans;
 			this.collider.enabled = false;
 			HeadQuaterDelete4.room4Deleted = false;
+			ImageGet = false;
 		}
 	}
 		

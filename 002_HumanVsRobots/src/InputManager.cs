@@ -167,9 +167,9 @@ public class InputManager : MonoBehaviour
 						// updating the current level
 						if (!Singleton<GameManager>.instance._gs.AllLevelCompleted) {
 								// Shows the ten-level stage number. For example, gameLevel 35
-								// gives ceil(3.5) = 4, which displays as "004".
+								// gives ceil(3.5) = 4, which displays as "004", and 95 as "010".
 								Singleton<GameManager>.instance.CURRENT_LEVEL_TEXT.text = 
-			"00" + int.Parse (Mathf.Ceil (Singleton<GameManager>.instance._gs.gameLevel / 10f).ToString ());
+			int.Parse (Mathf.Ceil (Singleton<GameManager>.instance._gs.gameLevel / 10f).ToString ()).ToString ("000");
 						} else {
 								// After all levels are done the label is "011", as in GameManager.DisplayUI.
 								Singleton<GameManager>.instance.CURRENT_LEVEL_TEXT.text = 

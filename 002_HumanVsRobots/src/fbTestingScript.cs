@@ -68,7 +68,8 @@ public class fbTestingScript : MonoBehaviour {
 	}
 	private void LoginCallback(FBResult result)
 	{
-		// The upload starts from every login callback.
-		StartCoroutine (TakeScreenshot ());
+		// The upload starts only once the login succeeded.
+		if (FB.IsLoggedIn)
+			StartCoroutine (TakeScreenshot ());
 	}
 }

@@ -69,6 +69,7 @@ public class screenshot : MonoBehaviour {
 								RenderTexture.active = null;
 								Destroy (rt);
 								byte[] bytes = screenShot.EncodeToPNG ();
+								Destroy (screenShot);
 								// One shot unlocks exactly one room: the first locked one in
 								// order.
 								if (PlayerPrefs.GetInt ("Room1") == 0) {

@@ -31,10 +31,10 @@ public class FBFunctionality : MonoBehaviour
         int width = Screen.width;
         int height = Screen.height;
         byte[] screenshot = testImage.EncodeToPNG();
-        WWWForm wwWForm = new WWWForm();
-        wwWForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
-        wwWForm.AddField("name", "testing");
-        FB.API("me/photos", HttpMethod.POST, Callback, wwWForm);
+        WWWForm wwwForm = new WWWForm();
+        wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
+        wwwForm.AddField("name", "testing");
+        FB.API("me/photos", HttpMethod.POST, Callback, wwwForm);
     }
 
     private void Callback(FBResult fbr)
@@ -73,10 +73,10 @@ public class FBFunctionality : MonoBehaviour
             yield return new WaitForEndOfFrame();
             testImage = www.texture;
             byte[] screenshot = testImage.EncodeToPNG();
-            WWWForm wwWForm = new WWWForm();
-            wwWForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
-            wwWForm.AddField("name", NAME);
-            FB.API("me/photos", HttpMethod.POST, Callback, wwWForm);
+            WWWForm wwwForm = new WWWForm();
+            wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
+            wwwForm.AddField("name", NAME);
+            FB.API("me/photos", HttpMethod.POST, Callback, wwwForm);
             // The loading flag is cleared as soon as the upload is started, not when Facebook
             // answers.
             LoadingHead.loading_on1 = false;

@@ -78,7 +78,7 @@ public class GameStateManager : MonoBehaviour {
 	}
 
 
-	public IEnumerator LoadFromDataBankFile(GameManager.DataBankLoaded gameStateLoaded) 
+	public IEnumerator LoadFromDataBankFile(GameManager.DataBankLoaded dataBankLoaded) 
 	{
 
 		string dbFilePath = Helpers.formatLocalPersistentUrlToRead("DataBank.txt");
@@ -91,7 +91,7 @@ public class GameStateManager : MonoBehaviour {
 		if (www.error == null)
 		{
 			Debug.Log("DATA " + www.text);
-			LoadDataBank(www.text,gameStateLoaded);
+			LoadDataBank(www.text,dataBankLoaded);
 		}
 		else
 		{
@@ -193,10 +193,10 @@ public class GameStateManager : MonoBehaviour {
 	{
 
 		// Read from where WriteData saves: the local path in the editor.
-		string dbFilePath = Application.isEditor ? Helpers.formatLocalUrlToRead("GameState.txt") : Helpers.formatLocalPersistentUrlToRead("GameState.txt");
-		Debug.Log(dbFilePath);
+		string gameStateFilePath = Application.isEditor ? Helpers.formatLocalUrlToRead("GameState.txt") : Helpers.formatLocalPersistentUrlToRead("GameState.txt");
+		Debug.Log(gameStateFilePath);
 
-		WWW www = new WWW(dbFilePath);
+		WWW www = new WWW(gameStateFilePath);
 
 		yield return www;
 
@@ -559,11 +559,11 @@ public class MonoHelpers:MonoBehaviour
 		for(int i = 0 ; i < arrayCount ; i++)
 		{
 			anItem = arrayOne[i];
-			bool arrayItem = combinedList.Exists(delegate(T str){
+			bool alreadyAdded = combinedList.Exists(delegate(T str){
 				return str.Equals(anItem);
 			});
 
-			if(!arrayItem)
+			if(!alreadyAdded)
 			{
 				combinedList.Add(anItem);
 			}
@@ -574,11 +574,11 @@ public class MonoHelpers:MonoBehaviour
 		for(int i = 0 ; i < arrayCount ; i++)
 		{
 			anItem = arrayTwo[i];
-			bool arrayItem = combinedList.Exists(delegate(T str){
+			bool alreadyAdded = combinedList.Exists(delegate(T str){
 				return str.Equals(anItem);
 			});
 			
-			if(!arrayItem)
+			if(!alreadyAdded)
 			{
 				combinedList.Add(anItem);
 			}

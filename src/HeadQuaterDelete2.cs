@@ -25,15 +25,15 @@ public class HeadQuaterDelete2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Marks room 2 as the deletion target. Each Delete script clears the other three detele flags,
+	/// Marks room 2 as the deletion target. Each Delete script clears the other three delete flags,
 	/// so at most one is true.
 	/// </summary>
 	private void OnClick()
 	{
-		HeadqarterDelete1.detele1 = false;
-		HeadqarterDelete1.detele2 = true;
-		HeadqarterDelete1.detele3 = false;
-		HeadqarterDelete1.detele4 = false;
+		HeadqarterDelete1.delete1 = false;
+		HeadqarterDelete1.delete2 = true;
+		HeadqarterDelete1.delete3 = false;
+		HeadqarterDelete1.delete4 = false;
 		// The objects a, b and c appear only when "Room2" is saved as exactly 1.
 		if (PlayerPrefs.GetInt("Room2") == 1)
 		{

@@ -25,14 +25,14 @@ public class HeadQuaterDelete3 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Marks room 3 as the deletion target and clears the other three detele flags.
+	/// Marks room 3 as the deletion target and clears the other three delete flags.
 	/// </summary>
 	private void OnClick()
 	{
-		HeadqarterDelete1.detele1 = false;
-		HeadqarterDelete1.detele2 = false;
-		HeadqarterDelete1.detele3 = true;
-		HeadqarterDelete1.detele4 = false;
+		HeadqarterDelete1.delete1 = false;
+		HeadqarterDelete1.delete2 = false;
+		HeadqarterDelete1.delete3 = true;
+		HeadqarterDelete1.delete4 = false;
 		// The objects a, b and c appear only when "Room3" is saved as exactly 1.
 		if (PlayerPrefs.GetInt("Room3") == 1)
 		{

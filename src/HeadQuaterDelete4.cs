@@ -25,14 +25,14 @@ public class HeadQuaterDelete4 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Marks room 4 as the deletion target and clears the other three detele flags.
+	/// Marks room 4 as the deletion target and clears the other three delete flags.
 	/// </summary>
 	private void OnClick()
 	{
-		HeadqarterDelete1.detele1 = false;
-		HeadqarterDelete1.detele2 = false;
-		HeadqarterDelete1.detele3 = false;
-		HeadqarterDelete1.detele4 = true;
+		HeadqarterDelete1.delete1 = false;
+		HeadqarterDelete1.delete2 = false;
+		HeadqarterDelete1.delete3 = false;
+		HeadqarterDelete1.delete4 = true;
 		// The objects a, b and c appear only when "Room4" is saved as exactly 1.
 		if (PlayerPrefs.GetInt("Room4") == 1)
 		{

@@ -15,10 +15,10 @@ public class HeadqarterDelete1 : MonoBehaviour
 	/// These static flags record which room is targeted for deletion. All four Delete scripts write
 	/// them, and each click leaves only its own flag true.
 	/// </summary>
-	public static bool detele1;
-	public static bool detele2;
-	public static bool detele3;
-	public static bool detele4;
+	public static bool delete1;
+	public static bool delete2;
+	public static bool delete3;
+	public static bool delete4;
 	public Texture trans2;
 	public GameObject a;
 	public GameObject b;
@@ -34,10 +34,10 @@ public class HeadqarterDelete1 : MonoBehaviour
 
 	private void OnClick()
 	{
-		HeadqarterDelete1.detele1 = true;
-		HeadqarterDelete1.detele2 = false;
-		HeadqarterDelete1.detele3 = false;
-		HeadqarterDelete1.detele4 = false;
+		HeadqarterDelete1.delete1 = true;
+		HeadqarterDelete1.delete2 = false;
+		HeadqarterDelete1.delete3 = false;
+		HeadqarterDelete1.delete4 = false;
 		// The objects a, b and c appear only when "Room1" is saved as exactly 1.
 		if (PlayerPrefs.GetInt("Room1") == 1)
 		{

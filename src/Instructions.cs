@@ -9,7 +9,7 @@ public class Instructions : MonoBehaviour {
     private int roundedRestSeconds;
     private float displaySeconds;
     private float displayMinutes;
-    private float Timeleft;
+    private float elapsedTime;
 
     public GameObject enemy;
     public GameObject Appearing_Enemy;
@@ -61,8 +61,8 @@ public class Instructions : MonoBehaviour {
       if (!gameEnd)
       {
        // startTime is never assigned, so it stays 0 and the count runs from scene load.
-       Timeleft = Time.timeSinceLevelLoad - startTime; //do the time count down
-            restSeconds = CountDownSeconds - Timeleft;
+       elapsedTime = Time.timeSinceLevelLoad - startTime; //do the time count down
+            restSeconds = CountDownSeconds - elapsedTime;
             // Rounds up. For example, 75.2 s remaining gives 76, which is shown as "1:16".
             roundedRestSeconds = Mathf.CeilToInt(restSeconds);
             displaySeconds = roundedRestSeconds % 60;                //devided by 60 to get a time format 

@@ -36,7 +36,7 @@ public class OkayButton : MonoBehaviour {
 		// Only one room is cleared per press: the checks run in order 1 to 4 and the first raised
 		// flag wins, so if several flags are set the higher-numbered rooms stay untouched. If no
 		// flag is set, the press only closes the dialog.
-		if (HeadqarterDelete1.detele1 == true) {
+		if (HeadqarterDelete1.delete1 == true) {
 			// File.Delete does not throw when the file is absent, so a room without a saved
 			// picture still gets its settings reset.
 			File.Delete (SpriteChanger.GetiPhoneDocumentsPath()+"/"+1+".png");
@@ -68,7 +68,7 @@ public class OkayButton : MonoBehaviour {
 			HeadqarterDelete1.room1Deleted = true;
 		}
 		
-		else if (HeadqarterDelete1.detele2 == true) {
+		else if (HeadqarterDelete1.delete2 == true) {
 			File.Delete (SpriteChanger.GetiPhoneDocumentsPath()+"/"+2+".png");
 			PlayerPrefs.SetInt("Room2", 0);
 			PlayerPrefs.SetInt("HeadQuater", 0);
@@ -92,7 +92,7 @@ public class OkayButton : MonoBehaviour {
 			HeadQuaterDelete2.room2Deleted = true;
 		}
 		
-		else if (HeadqarterDelete1.detele3 == true) {
+		else if (HeadqarterDelete1.delete3 == true) {
 			File.Delete (SpriteChanger.GetiPhoneDocumentsPath()+"/"+3+".png");
 			PlayerPrefs.SetInt("Room3", 0);
 			PlayerPrefs.SetInt("HeadQuater", 0);
@@ -116,7 +116,7 @@ public class OkayButton : MonoBehaviour {
 			HeadQuaterDelete3.room3Deleted = true;
 		}
 		
-		else if (HeadqarterDelete1.detele4 == true) {
+		else if (HeadqarterDelete1.delete4 == true) {
 			File.Delete (SpriteChanger.GetiPhoneDocumentsPath()+"/"+4+".png");
 			PlayerPrefs.SetInt("Room4", 0);
 			PlayerPrefs.SetInt("HeadQuater", 0);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TimerClass : MonoBehaviour {
 	public int CountDownSeconds = 120;
-	float startTime,restSeconds,displaySeconds,displayMinutes,Timeleft;
+	float startTime,restSeconds,displaySeconds,displayMinutes,elapsedTime;
 	public GameObject enemy;
 	public GameObject Appearing_Enemy;
 	string timetext;
@@ -101,8 +101,8 @@ public class TimerClass : MonoBehaviour {
 	{	
 		if(!gameEnd)
 		{
-		Timeleft = Time.timeSinceLevelLoad - startTime;
-		restSeconds = CountDownSeconds - Timeleft;
+		elapsedTime = Time.timeSinceLevelLoad - startTime;
+		restSeconds = CountDownSeconds - elapsedTime;
 		// Example: 12.3 s into the level restSeconds is 17.7, rounded up to 18 and shown as 0:18.
 		roundedRestSeconds = Mathf.CeilToInt(restSeconds);
 		displaySeconds = roundedRestSeconds % 60;

@@ -2,17 +2,17 @@ using UnityEngine;
 using UnityEngine.UI;
 public class TwitterPost1 : MonoBehaviour {
 
-    bool Onlynce;
+    bool tweetCounted;
 	void Start () {
-	Onlynce=true;
+	tweetCounted=true;
 	}
 	
 	// Update is called once per frame
 	void Update () { 
-	if(!Onlynce)
+	if(!tweetCounted)
 	{
 	 PlayerPrefs.SetInt("TwitterCount",PlayerPrefs.GetInt("TwitterCount")+1);
-	 Onlynce=true;
+	 tweetCounted=true;
 	}
 	}
 
@@ -28,7 +28,7 @@ public class TwitterPost1 : MonoBehaviour {
 			PlayerPrefs.SetInt("TwitterCount",0);
 		}
 
-		Onlynce=false;
+		tweetCounted=false;
 
 		#endif	
 	}

@@ -16,7 +16,7 @@ using UnityEngine;
      private bool isPants;
      private bool isBoots;
      private bool isHelmet;
-     private bool isGolves;
+     private bool isGloves;
      // Use this for initialization
      void Start () {
          
@@ -153,14 +153,14 @@ using UnityEngine;
          }
      if (GUI.Button(new Rect(540, 260,70, 50),"Gloves"))
          {
-             isGolves = !isGolves ;
-             if ( isGolves)
+             isGloves = !isGloves ;
+             if ( isGloves)
              {
                  transform.Find("male-gloves").gameObject.active = true;
                  transform.Find("male-gloves-trans").gameObject.active = true;
              }
              else
-                 if (! isGolves )
+                 if (! isGloves )
              {
                  
                      transform.Find("male-gloves").gameObject.active = false;

@@ -132,7 +132,7 @@ public class Head1Thumb : MonoBehaviour
 		// thumbnail stays transparent.
 		if(www.error == null)
 		{
-			head1 = (Texture2D)www.texture;
+			head1 = www.texture;
 			ImageGet = true;
 			LoadingHead.loading_on1 = false;
 		}

@@ -91,7 +91,7 @@ public class Head2Thumb : MonoBehaviour
 		// Clears the shared loading flag whether the load succeeds or fails.
 		if(www.error == null)
 		{
-			head1 = (Texture2D)www.texture;
+			head1 = www.texture;
 			ImageGet = true;
 			LoadingHead.loading_on1 = false;
 		}

@@ -91,7 +91,7 @@ public class Head3Thumb : MonoBehaviour
 		// Clears the shared loading flag on both success and failure.
 		if(www.error == null)
 		{
-			head1 = (Texture2D)www.texture;
+			head1 = www.texture;
 			ImageGet = true;
 			LoadingHead.loading_on1 = false;
 		}

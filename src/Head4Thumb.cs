@@ -93,7 +93,7 @@ public class Head4Thumb : MonoBehaviour
 		if(www.error == null)
 		{
 			LoadingHead.loading_on1 = false;
-			head1 = (Texture2D)www.texture;
+			head1 = www.texture;
 			ImageGet = true;
 		}
 		else if(www.error != null)

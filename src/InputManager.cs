@@ -173,7 +173,7 @@ public class InputManager : MonoBehaviour
 						} else {
 								// After all levels are done the label is "011", as in GameManager.DisplayUI.
 								Singleton<GameManager>.instance.CURRENT_LEVEL_TEXT.text = 
-			"0" + (10 + 1);
+			"0" + 11;
 						}
 
 

@@ -59,8 +59,7 @@ public class SpriteChanger : MonoBehaviour
 	/// </summary>
 	public static string GetiPhoneDocumentsPath()
 	{
-		string text = Application.persistentDataPath;
-		return text;
+		return Application.persistentDataPath;
 	}
 
 	private void OnGUI()

@@ -64,8 +64,7 @@ public class clearPlayerPrefs : UnityEngine.MonoBehaviour {
 	
 	void OnGUI()
 	{
-		string Slog=UnityEngine.PlayerPrefs.GetInt ("Room1").ToString(); 
-		UnityEngine.GUI.Label(new UnityEngine.Rect(10, 10, 100, 20), Slog);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(10, 10, 100, 20), UnityEngine.PlayerPrefs.GetInt ("Room1").ToString());
 	}
 	
 	// Update is called once per frame

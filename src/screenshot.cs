@@ -145,8 +145,7 @@ public class screenshot : MonoBehaviour {
 	public GameObject g13;
 	void OnGUI(){
 	
-		string h = PlayerPrefs.GetInt ("Room1").ToString ();
-		GUI.Label (new Rect (10, 10, 100, 20), h);
+		GUI.Label (new Rect (10, 10, 100, 20), PlayerPrefs.GetInt ("Room1").ToString ());
 	
 	}
 	/// <summary>

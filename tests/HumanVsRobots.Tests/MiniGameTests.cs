@@ -205,8 +205,7 @@ public class MiniGameTests : GameTest
         Assert.Equal("TapSuperHero", Application.loadedLevelName);
         Assert.False(pause);
 
-        var pause2 = Game.Add<Pause>("Button-Pause");
-        Game.Click(pause2);
+        Game.Click(Game.Add<Pause>("Button-Pause"));
         Game.Click(Game.Add<QuitScript>("Button-Quit"));
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("HeadQuaterScene", Application.loadedLevelName);

@@ -22,7 +22,7 @@ public class FBFunctionality : MonoBehaviour
     public void FacebookShare()
     {
         // Each value is URL-escaped so spaces and symbols survive as query parameters.
-        Application.OpenURL("https://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=" + WWW.EscapeURL("https://www.facebook.com/") + "&name=" + WWW.EscapeURL(NAME) + "&caption=" + WWW.EscapeURL(CAPTION) + "&description=" + WWW.EscapeURL(DESCRIPTION) + "&picture=" + WWW.EscapeURL(PICTURE) + "&redirect_uri=" + WWW.EscapeURL("https://www.facebook.com/"));
+        Application.OpenURL(FACEBOOK_URL + "?app_id=" + FACEBOOK_APP_ID + "&link=" + WWW.EscapeURL(LINK) + "&name=" + WWW.EscapeURL(NAME) + "&caption=" + WWW.EscapeURL(CAPTION) + "&description=" + WWW.EscapeURL(DESCRIPTION) + "&picture=" + WWW.EscapeURL(PICTURE) + "&redirect_uri=" + WWW.EscapeURL(REDIRECT_URI));
     }
 
     private IEnumerator TakeScreenshot()

@@ -41,7 +41,7 @@ public class GameStateManager : MonoBehaviour {
 		if(PlayerPrefs.GetInt("GameStartedForFirstTime") == 0 && !Application.isEditor)
 		{
 			Debug.Log("Game Running For the First Time");
-			StartCoroutine(GameManager.instance._monoHelper.LoadIntoPersistantDataPathFromLocalPath("DataBank.txt",OnFileWrittenToPersistantDataPath));
+			StartCoroutine(GameManager.instance._monoHelper.LoadIntoPersistantDataPathFromLocalPath(GameConstants.DATA_BANK_FILE_NAME,OnFileWrittenToPersistantDataPath));
 
 		}
 		else
@@ -58,12 +58,12 @@ public class GameStateManager : MonoBehaviour {
 	/// </summary>
 	void OnFileWrittenToPersistantDataPath(string filename)
 	{
-		if(filename.Equals("DataBank.txt"))
+		if(filename.Equals(GameConstants.DATA_BANK_FILE_NAME))
 		{
 			Debug.Log("DATA BANK WRITTEN TO PERSISTANT DATA PATH SUCCESSFULLY");
 			ReadDataBank(GameManager.instance.MyDataBankLoaded);
 		}
-		else if(filename.Equals("GameState.txt"))
+		else if(filename.Equals(GameConstants.GAME_STATE_FILE_NAME))
 		{
 			Debug.Log("GAME STATE WRITTEN TO PERSISTANT DATA PATH SUCCESSFULLY");
 			ReadGameState(GameManager.instance.MyGameStateLoaded);
@@ -81,7 +81,7 @@ public class GameStateManager : MonoBehaviour {
 	public IEnumerator LoadFromDataBankFile(GameManager.DataBankLoaded dataBankLoaded) 
 	{
 
-		string dbFilePath = Helpers.formatLocalPersistentUrlToRead("DataBank.txt");
+		string dbFilePath = Helpers.formatLocalPersistentUrlToRead(GameConstants.DATA_BANK_FILE_NAME);
 		Debug.Log(dbFilePath);
 
 		WWW www = new WWW(dbFilePath);
@@ -176,7 +176,7 @@ public class GameStateManager : MonoBehaviour {
 		Debug.Log("Game State Manager");
 		if(PlayerPrefs.GetInt("GameStartedForFirstTime") == 0 && !Application.isEditor)
 		{
-			StartCoroutine(GameManager.instance._monoHelper.LoadIntoPersistantDataPathFromLocalPath("GameState.txt",OnFileWrittenToPersistantDataPath));
+			StartCoroutine(GameManager.instance._monoHelper.LoadIntoPersistantDataPathFromLocalPath(GameConstants.GAME_STATE_FILE_NAME,OnFileWrittenToPersistantDataPath));
 		}
 			else
 			{
@@ -193,7 +193,7 @@ public class GameStateManager : MonoBehaviour {
 	{
 
 		// Read from where WriteData saves: the local path in the editor.
-		string gameStateFilePath = Application.isEditor ? Helpers.formatLocalUrlToRead("GameState.txt") : Helpers.formatLocalPersistentUrlToRead("GameState.txt");
+		string gameStateFilePath = Application.isEditor ? Helpers.formatLocalUrlToRead(GameConstants.GAME_STATE_FILE_NAME) : Helpers.formatLocalPersistentUrlToRead(GameConstants.GAME_STATE_FILE_NAME);
 		Debug.Log(gameStateFilePath);
 
 		WWW www = new WWW(gameStateFilePath);
@@ -286,11 +286,11 @@ public class GameStateManager : MonoBehaviour {
 
 		if(Application.isEditor)
 		{
-			urlToWrite= Helpers.formatLocalUrlToWrite("GameState.txt");
+			urlToWrite= Helpers.formatLocalUrlToWrite(GameConstants.GAME_STATE_FILE_NAME);
 		}
 		else
 		{
-			urlToWrite = Helpers.formatLocalPersistentUrlToWrite("GameState.txt");
+			urlToWrite = Helpers.formatLocalPersistentUrlToWrite(GameConstants.GAME_STATE_FILE_NAME);
 		}
 
 		// CreateText truncates an existing file, so each call replaces the whole saved state.

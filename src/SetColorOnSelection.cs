@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Place this script next to a UIWidget, and have it receive OnSelectionChange events, such as
-/// those sent by UIPopList or UIPopupList.
+/// those sent by UIPopupList.
 /// </summary>
 
 [RequireComponent(typeof(UIWidget))]
